@@ -1,0 +1,308 @@
+#region Namespaces
+using System;
+using System.Runtime;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Text.RegularExpressions;
+using Microsoft.Win32;
+#endregion
+
+namespace CALDEVIA.SEP_HMI
+{
+	namespace Intillisense 
+	{
+		#region public class GListBox
+
+		public class GListBox : ListBox
+		{
+			private ImageList		_myImageList;
+
+			public ImageList ImageList
+			{
+				get { return _myImageList; }
+				set { _myImageList = value; }
+			}
+
+			public GListBox()
+			{
+				try
+				{
+					// Owner drawing is required for OnDrawItem to be called.
+					this.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
+				}
+				catch(Exception){}
+			}
+
+			protected override void OnDrawItem(DrawItemEventArgs e)
+			{
+				try
+				{
+					e.DrawBackground();
+					e.DrawFocusRectangle();
+
+					GListBoxItem item;
+					Rectangle bounds	= e.Bounds;
+					// With no ImageList set this throws, and the outer catch skips drawing the
+					// item.
+					Size	 imageSize	= _myImageList.ImageSize;
+					try
+					{
+						// Items that are not GListBoxItem fail this cast and fall through to the
+						// catch, which draws their ToString().
+						item = (GListBoxItem)Items[e.Index] ;
+
+						if(item.ImageIndex != -1)
+						{
+							_myImageList.Draw(e.Graphics, bounds.Left, bounds.Top, item.ImageIndex);
+							// Text is shifted right by the image width so it does not overlap the
+							// icon.
+							e.Graphics.DrawString(item.Text, e.Font, new SolidBrush(e.ForeColor), bounds.Left + imageSize.Width, bounds.Top);
+						}
+						else
+						{
+							e.Graphics.DrawString(item.Text, e.Font, new SolidBrush(e.ForeColor), bounds.Left, bounds.Top);
+						}
+					}
+					catch
+					{
+						if(e.Index != -1)
+							e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), bounds.Left, bounds.Top);
+						else
+							e.Graphics.DrawString(this.Text, e.Font, new SolidBrush(e.ForeColor), bounds.Left, bounds.Top);
+
+					}
+
+					base.OnDrawItem(e);
+				}
+				catch(Exception){}
+			}
+		}
+		#endregion
+	}
+
+	namespace Utilities
+	{
+		namespace HELPER_CLASSES
+
+		{
+			public class ViewProfile
+			{
+				private System.Drawing.Rectangle _DeskTopBounds;
+				private System.Windows.Forms.FormWindowState _WindowState;
+				public System.Drawing.Rectangle DeskTopBounds{get{return _DeskTopBounds;}set{_DeskTopBounds = value;}}
+				public System.Windows.Forms.FormWindowState WindowState{get{return _WindowState;}set{_WindowState = value;}}
+				public ViewProfile(Rectangle DTB, FormWindowState FWS)
+					{
+						_DeskTopBounds = DTB;
+						_WindowState = FWS;
+					}
+				public ViewProfile()
+				{}
+			}
+
+
+			public class SEPLinkRegistry
+			{
+				public SEPLinkRegistry(){}
+
+				public static void AddRegVal(string name, string val, string folder)
+				{
+					// Keys are under HKEY_LOCAL_MACHINE, so opening for write usually needs
+					// administrator rights.
+					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder, true);
+                    if (rk == null)
+                    {
+                        // A missing folder is created here, while the other methods throw instead.
+                        rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder);
+                    }
+                    rk.SetValue(name, val);
+					rk.Close();
+				}
+
+				public static void DeleteRegVal(string name, string folder)
+				{
+					if(name == "")
+					{
+						throw (new Exception("No name parameter given"));
+					}
+
+					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder, true);
+					if(rk == null)
+					{
+						throw (new Exception("Couldn't open registry key"));
+					}
+					rk.DeleteValue(name);
+					rk.Close();
+				}
+
+				public static object ReadRegVal(string name, string folder)
+				{
+					// Opened writable even for reading, so the same access rights apply.
+					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder, true);
+					if(rk == null)
+					{
+						throw (new Exception("Couldn't open registry key"));
+					}
+
+					// Returns null when the value name does not exist.
+					object obj = rk.GetValue(name);
+					rk.Close();
+					return obj;
+				}
+
+				public static string[] GetValueNames(string folder)
+				{
+					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder, true);
+					if(rk == null)
+					{
+						throw (new Exception("Couldn't open registry key"));
+					}
+
+					string[] names = rk.GetValueNames();
+					rk.Close();
+
+					return names;
+				}
+
+			}
+		}
+		
+		namespace HELPER_FUNCTIONS
+		{
+			#region Using declarations
+			using System;
+			using Microsoft.Win32;
+			using System.Windows.Forms;
+			using System.Drawing;
+			using System.Text.RegularExpressions;
+			using SEP_HMI.VariableHolders;
+			using CALDEVIA.SEPComm;
+			#endregion
+
+			public class HelperFuncs
+			{
+				#region CONSTRUCTOR
+				public HelperFuncs(){}
+				#endregion
+
+				#region DYNAMIC DATA FUNCTIONS
+
+				public static void sscanf(string input, string format, ref object[] paramlist)
+				{
+					string sPat = "[^ ]+";
+					MatchCollection mc = Regex.Matches(input,sPat);
+					// Format tokens are split on both '%' and spaces, so "%d %S %lf" yields d, S,
+					// lf, matched by position to the input tokens.
+					MatchCollection mf = Regex.Matches(format,"[^% ]+");
+
+					// The loop runs over input tokens, so an input with more tokens than the
+					// format or paramlist has throws an index exception.
+					for(int i=0;i<mc.Count;i++)
+					{
+						// A format token other than S, d, f or lf leaves paramlist[i] unchanged.
+						if(mf[i].Value == "S")
+							paramlist[i] = mc[i].Value;
+						else if(mf[i].Value == "d")
+						{
+							try
+							{
+								// A failed parse is only logged, and paramlist[i] keeps its
+								// earlier value.
+								int val=int.Parse(mc[i].Value); 
+								paramlist[i] = val;
+							}
+							catch(Exception err)
+							{
+								Console.WriteLine(err.Message);
+							}
+						}
+						else if(mf[i].Value == "f" || mf[i].Value == "lf")
+						{
+							try
+							{
+								double val=double.Parse(mc[i].Value); 
+								paramlist[i] = val;
+							}
+							catch(Exception err)
+							{
+								Console.WriteLine(err.Message);
+							}
+						}
+					}
+				}
+
+				/// <summary>
+				/// With params, a caller passing separate variables gets no values back, since only
+				/// the array elements are set; parsed results must be read from an array passed in.
+				/// </summary>
+				public static void sscanf(string input, string format, params object[] paramlist)
+				{
+					// Tokens must start and end at word characters, so format "%d" yields d, but
+					// an input token such as "-5" loses its sign and is matched as "5".
+					string sPat = "\\b\\S+\\b";
+					MatchCollection mc = Regex.Matches(input,sPat);
+					MatchCollection mf = Regex.Matches(format, sPat);
+
+					for(int i=0;i<mc.Count;i++)
+					{
+						if(mf[i].Value == "S")
+							paramlist[i] = mc[i].Value;
+						else if(mf[i].Value == "d")
+						{
+							try
+							{
+								int val=int.Parse(mc[i].Value); 
+								paramlist[i] = val;
+							}
+							catch(Exception err)
+							{
+								Console.WriteLine(err.Message);
+							}
+						}
+						else if(mf[i].Value == "f" || mf[i].Value == "lf")
+						{
+							try
+							{
+								double val=double.Parse(mc[i].Value); 
+								paramlist[i] = val;
+							}
+							catch(Exception err)
+							{
+								Console.WriteLine(err.Message);
+							}
+						}
+					}
+				}
+
+				public static byte[] ConvertStringToByteArray(string s)
+				{
+					char[] ch = s.ToCharArray();
+					byte[]	b = new byte[s.Length];
+					for(int i=0;i<s.Length;i++)
+					{
+						// The (byte) cast keeps only the low 8 bits of each UTF-16 char, so
+						// characters above U+00FF lose data; 'A' (0x41) stays 0x41, but U+0141
+						// also becomes 0x41.
+						b[i] =(byte) ch[i];
+					}
+					return b;
+				}
+
+				public static string ConvertByteArrayToString(byte[] b)
+				{
+					char[] ch = new char[b.Length];
+					for(int i=0;i<b.Length;i++)
+					{
+						// Each byte becomes the char with the same code (0 to 255), the inverse of
+						// ConvertStringToByteArray for Latin-1 text.
+						ch[i] =(char) b[i];
+					}
+					string AnsiStr = new string(ch);
+					return AnsiStr;
+				}
+
+				#endregion
+			}
+		}
+	}
+}
