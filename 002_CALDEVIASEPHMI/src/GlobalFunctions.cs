@@ -78,6 +78,29 @@ namespace CALDEVIA.SEP_HMI
 			}
 		}
 		#endregion
+
+		/// <summary>
+		/// An item of the GListBox: its text, the image drawn before it (-1 = none) and the tip shown
+		/// when it is selected.
+		/// </summary>
+		public class GListBoxItem
+		{
+			public string Text;
+			public int ImageIndex;
+			public string ToolTip;
+
+			public GListBoxItem(string text, int imageIndex, string toolTip)
+			{
+				Text = text;
+				ImageIndex = imageIndex;
+				ToolTip = toolTip;
+			}
+
+			public override string ToString()
+			{
+				return Text;
+			}
+		}
 	}
 
 	namespace Utilities
@@ -175,8 +198,6 @@ namespace CALDEVIA.SEP_HMI
 			using System.Windows.Forms;
 			using System.Drawing;
 			using System.Text.RegularExpressions;
-			using SEP_HMI.VariableHolders;
-			using CALDEVIA.SEPComm;
 			#endregion
 
 			public class HelperFuncs

@@ -223,7 +223,7 @@ namespace CALDEVIA.SEP_HMI.Utilities.MapManager
 					catch{};
 				}
 
-				int FilenameIndex = _MapFilePath.LastIndexOf("\\");
+				int FilenameIndex = _MapFilePath.LastIndexOf(Path.DirectorySeparatorChar);
 				//symbol file path. no \\ before the file name
 				_OpenMapFilePath=Path.GetTempPath()+
 					_MapFilePath.Substring(FilenameIndex+1, _MapFilePath.Length-FilenameIndex-1);
