@@ -247,7 +247,7 @@ public class AppBase : CALDEVIA.SEPDriversContainer.CDriversContainer
 	{
 		string exePath = System.Windows.Forms.Application.ExecutablePath;
 		// Removes the file name. For example, C:\App\x.exe becomes C:\App.
-		int Pos = exePath.LastIndexOf('\\');
+		int Pos = exePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 		exePath = exePath.Substring(0, Pos);
 		return exePath;
 	}

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Security.Cryptography;
 using CALDEVIA.SEP_HMI;
 using CALDEVIA.SEP_HMI.Forms;
-using CALDEVIA.SEP_HMI.DAL;
 using CALDEVIA.SEP_HMI.Utilities.HELPER_FUNCTIONS;
 
 namespace CALDEVIA.SEP_HMI.Forms
@@ -228,8 +227,9 @@ namespace CALDEVIA.SEP_HMI.Forms
 			object[] addresses = new object[16];
 			HelperFuncs.sscanf(BitMask.Replace(',',' '), format, ref addresses);
 			short newVal = 0;
+			// The chosen bits (1-based, as in WriteByte) keep their value; the others read 0.
 			for(int j=0; addresses[j] != null; j++)
-				;
+				newVal = (short)(newVal | (intVal & (1 << (System.Convert.ToByte(addresses[j]) - 1))));
 			ResponseString = newVal.ToString();
 		} // end private void buildGetBinaryWord(ref string ResponseString, string Val, string BitMask)
 

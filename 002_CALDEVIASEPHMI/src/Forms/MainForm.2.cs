@@ -12,17 +12,12 @@ namespace CALDEVIA.SEP_HMI.Forms
 	using CALDEVIA.SEP_HMI.ClassInfo;
 	using CALDEVIA.SEP_HMI.Utilities;
 	using CALDEVIA.SEP_HMI.WindowsClasses;
-	using CALDEVIA.SEP_HMI.Utilities.INIFile;
 	using Utilities.MapManager;
 	using Utilities.HELPER_CLASSES;
 	using Crownwood.Magic.Common;
 	using Crownwood.Magic.Docking;
 	using Crownwood.Magic.Controls; 
-	using AxInterop.ChartfxLib;
 	using Intillisense;
-	using Crownwood.Magic.Win32;
-	using CALDEVIA.SEPSerialBase.DialogBox;
-	using Logger;
 	
 	public partial class MainForm : System.Windows.Forms.Form
 	{

@@ -11,24 +11,14 @@ using System.Diagnostics;
 using Microsoft.Win32;
 
 using CALDEVIA.SEP_HMI.WindowsClasses;
-using CALDEVIA.SEP_HMI.WDM;
-using CALDEVIA.SEP_HMI.GenericWindowsControls;
-using CALDEVIA.SEP_HMI.Parser;
-using CALDEVIA.SEP_HMI.Serial;
-using CALDEVIA.SEP_HMI.ToolBar;
 
 using CALDEVIA.SEPSerialBase;
 
 using CALDEVIA.SEP_HMI.ClassInfo;
-using CALDEVIA.SEP_HMI.Fonts;
 
 using CALDEVIA.SEP_HMI.Intillisense;
-using CALDEVIA.SEP_HMI.Exceptions;
 
-using CALDEVIA.SEP_HMI.WDM.Bookmark;
 
-using CALDEVIA.SEP_HMI.Scope.Export.Text;
-using CALDEVIA.SEP_HMI.Scope.Export;
 
 namespace CALDEVIA.SEP_HMI.Forms
 {
@@ -214,14 +204,14 @@ namespace CALDEVIA.SEP_HMI.Forms
 		public void ScriptOpenOnPad(string File)
 		{
 			CurrentScriptManager = (ScriptManager)scriptManagerList[0];
-			_filler.TabIndex = 0;
+			_filler.SelectedIndex = 0;
 			(scriptManagerList[0] as ScriptManager).OpenFile(File);
 		}
 
 		public void ScriptTextOpenOnPad(string text)
 		{
 			CurrentScriptManager = (ScriptManager)scriptManagerList[0];
-			_filler.TabIndex = 0;
+			_filler.SelectedIndex = 0;
 			(scriptManagerList[0] as ScriptManager).Text = text;
 		}
 

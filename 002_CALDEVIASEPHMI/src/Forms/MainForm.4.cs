@@ -5,30 +5,13 @@ using System.Windows.Forms;
 using System.Globalization;
 using System.Threading;
 
-using URLTextBox;
-using MenuBar;
-using MessageBoxEx;
-using ColorDialogBox;
 
 using CALDEVIA.SEP_HMI.ClassInfo;
-using CALDEVIA.SEP_HMI.Controls;
-using CALDEVIA.SEP_HMI.Controls.GMenu;
-using CALDEVIA.SEP_HMI.Controls.Drivers;
-using CALDEVIA.SEP_HMI.Storage;
 
-using CALDEVIA.SEP_HMI.PacketTools;
 using CALDEVIA.SEP_HMI.WindowsClasses;
 
-using CALDEVIA.SEP_HMI.Scripting;
-using CALDEVIA.SEP_HMI.ScriptEngine;
-using CALDEVIA.SEP_HMI.ScriptEngine.Forms;
-using CALDEVIA.SEP_HMI.ScriptEngine.Extension.HouseKeeping;
-using CALDEVIA.SEP_HMI.Editors.PacketDefEditor;
-using CALDEVIA.SEP_HMI.Utilities.XMLQuery;
 using CALDEVIA.SEP_HMI.Utilities.Excel;
-using CALDEVIA.SEP_HMI.Forms.GUITerminal;
 
-using CALDEVIA.SEPLink;
 
 namespace CALDEVIA.SEP_HMI.Forms
 {
@@ -588,9 +571,9 @@ namespace CALDEVIA.SEP_HMI.Forms
                     // reads the earlier one.
                     int idx = (int)(axChartFX1.ConstantLine[(short)0].Value / axChartFX1.GetSampleGap() / axChartFX1.TimeScale);
 
-                    // A Double.MaxValue Y marks an empty sample at that index, and the box is
+                    // A ChartManager.CHART_HIDDEN Y marks an empty sample at that index, and the box is
                     // blanked rather than showing the number.
-                    if (comboBoxVar1.Text != "" && Double.MaxValue != axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar1.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue((int)idx))
                     {
                         textBoxVal1.Text = axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue((int)idx).ToString();
                     }
@@ -599,7 +582,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                         textBoxVal1.Text = "";
                     }
 
-                    if (comboBoxVar2.Text != "" && Double.MaxValue != axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar2.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue((int)idx))
                     {
                         textBoxVal2.Text = axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue((int)idx).ToString();
                     }
@@ -608,7 +591,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                         textBoxVal2.Text = "";
                     }
 
-                    if (comboBoxVar3.Text != "" && Double.MaxValue != axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar3.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue((int)idx))
                     {
                         textBoxVal3.Text = axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue((int)idx).ToString();
                     }
@@ -709,7 +692,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             double sqrtOfSum = Math.Sqrt(sum);
             // Sample standard deviation: square root of the summed squared deviations divided by
             // the square root of (n - 1); e.g. values 1, 2, 3 give sum 2 and result 1. Unlike the
-            // other statistics, every value is used here, including Double.MaxValue entries.
+            // other statistics, every value is used here, including ChartManager.CHART_HIDDEN entries.
             val = sqrtOfSum / Math.Sqrt(((double)(numOfValues - 1)));
         }
 
@@ -721,9 +704,9 @@ namespace CALDEVIA.SEP_HMI.Forms
             for (int i = 0; i < axChartFX1.NValues; i++)
             {
                 double valueToCompare;
-                // Double.MaxValue entries are not counted as data. Min and max start at plus and
+                // ChartManager.CHART_HIDDEN entries are not counted as data. Min and max start at plus and
                 // minus ten million, so values beyond that range never replace the start values.
-                if ((valueToCompare = axChartFX1.Series[seriesIdx].get_Yvalue(i)) != Double.MaxValue)
+                if ((valueToCompare = axChartFX1.Series[seriesIdx].get_Yvalue(i)) != ChartManager.CHART_HIDDEN)
                 {
                     max = (valueToCompare > max) ? valueToCompare : max;
                     min = (valueToCompare < min) ? valueToCompare : min;
@@ -740,7 +723,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             short nonRelevant = 0;
             for (short i = 0; i < axChartFX1.NValues; i++)
             {
-                if (Double.MaxValue != axChartFX1.Series[seriesIdx].get_Yvalue(i))
+                if (ChartManager.CHART_HIDDEN != axChartFX1.Series[seriesIdx].get_Yvalue(i))
                 {
                     val += axChartFX1.Series[seriesIdx].get_Yvalue(i);
                 }
@@ -750,8 +733,8 @@ namespace CALDEVIA.SEP_HMI.Forms
                 }
             }
 
-            // Double.MaxValue entries are skipped and left out of the divisor, so the average uses
-            // only real samples; e.g. 2, MaxValue, 4 gives 6 / 2 = 3.
+            // ChartManager.CHART_HIDDEN entries are skipped and left out of the divisor, so the average uses
+            // only real samples; e.g. 2, CHART_HIDDEN, 4 gives 6 / 2 = 3.
             val /= (axChartFX1.NValues - nonRelevant);
         }
 
@@ -760,12 +743,12 @@ namespace CALDEVIA.SEP_HMI.Forms
             const bool MIN = true;
             if (!minimum)  // maximum
             {
-                // Starting value for the maximum search; points equal to Double.MaxValue are
+                // Starting value for the maximum search; points equal to ChartManager.CHART_HIDDEN are
                 // skipped because they mark empty samples.
                 val = -10000000;
                 for (int i = 0; i < axChartFX1.NValues; i++)
                 {
-                    if (axChartFX1.Series[seriesIdx].get_Yvalue(i) > val && axChartFX1.Series[seriesIdx].get_Yvalue(i) != Double.MaxValue)
+                    if (axChartFX1.Series[seriesIdx].get_Yvalue(i) > val && axChartFX1.Series[seriesIdx].get_Yvalue(i) != ChartManager.CHART_HIDDEN)
                     {
                         val = axChartFX1.Series[seriesIdx].get_Yvalue(i);
                     }
@@ -776,7 +759,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                 val = 10000000;
                 for (short i = 0; i < axChartFX1.NValues; i++)
                 {
-                    if (axChartFX1.Series[seriesIdx].get_Yvalue(i) < val && axChartFX1.Series[seriesIdx].get_Yvalue(i) != Double.MaxValue)
+                    if (axChartFX1.Series[seriesIdx].get_Yvalue(i) < val && axChartFX1.Series[seriesIdx].get_Yvalue(i) != ChartManager.CHART_HIDDEN)
                     {
                         val = axChartFX1.Series[seriesIdx].get_Yvalue(i);
                     }

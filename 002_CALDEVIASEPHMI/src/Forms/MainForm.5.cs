@@ -3,17 +3,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using CALDEVIA.SEP_HMI.WindowsClasses;
 using ChartfxLib;
-using CALDEVIA.SEP_HMI.SerialPortClass;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime .Serialization;
 using System.IO;  
 using System.Data.SqlClient;
 using CALDEVIA.SEP_HMI.ClassInfo;
-using CALDEVIA.SEP_HMI.DataManager;
 using Crownwood.Magic.Menus;
 using Crownwood.Magic.Common ;
 using Crownwood.Magic.Docking;
-using CALDEVIA.SEP_HMI.Configuration;
 
 
 namespace CALDEVIA.SEP_HMI.Forms
@@ -75,10 +72,11 @@ namespace CALDEVIA.SEP_HMI.Forms
 
         private void AxisClicked(object sender, EventArgs e )
         {
-			int Axis = ((MenuItem)sender).Index;
+			// "Axis 0".."Axis M": the axis is named by the character after "Axis ".
+			string Axis = ((MenuItem)sender).Text.Substring(5);
  
            //Init current axis first!!!
-			AppBase.app.AppTransact( "\\" + Axis.ToString(),false,true);
+			AppBase.app.AppTransact( "\\" + Axis,false,true);
 
 			toolBarButtonAxis.Text = "Axis " + AppBase.app.CurrentAxis; 
 			

@@ -9,8 +9,6 @@ using CALDEVIA.SEP_HMI.Intillisense;
 using CALDEVIA.SEP_HMI.ClassInfo;
 using CALDEVIA.SEP_HMI.Utilities;
 using CALDEVIA.SEP_HMI.WindowsClasses.toolbar;
-using CALDEVIA.SEP_HMI.Utilities.OpenDocuments;
-using CALDEVIA.SEP_HMI.Utilities.DERIVE;
 using CALDEVIA.SEP_HMI.Utilities.MapManager;
 
 namespace CALDEVIA.SEP_HMI.Forms
@@ -22,13 +20,6 @@ namespace CALDEVIA.SEP_HMI.Forms
 		#region Instance Members
 
 		public const int NUMBER_OF_FKEYS = 10;
-
-		public struct COMMON_FILE_NAMES
-		{
-			public string connectionBat;
-			public string initializeIni;
-			public string connectE3BngDriver;
-		}
 
 		public COMMON_FILE_NAMES CommFileNames;
 
@@ -55,7 +46,22 @@ namespace CALDEVIA.SEP_HMI.Forms
 			
 			InitializeComponent();
 
-            this._MapFileManager = new MapFileManager(this);
+			SEPLinkVersion = Application.ProductVersion;
+			string exePath = AppBase.app.GetExePath();
+			CommFileNames = new COMMON_FILE_NAMES(exePath + "\\Axis.xml", exePath + "\\Settings.xml", exePath + "\\Workspace.slw",
+				exePath + "\\Docking.xml", exePath + "\\OrigDocking.xml", exePath + "\\ToolBars.dat",
+				exePath + "\\MainFormSizeLocation.dat", exePath + "\\Fkeys.dat");
+			// The workspace saved on closing is the one opened at the next start.
+			AppBase.app.m_CurrentWorspace = CommFileNames.WorkspaceFilePath;
+			formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			scriptManagerList = new ArrayList();
+			CreateNewScript(NUMBER_OF_SCRIPTS++);
+			CurrentScriptManager = (CALDEVIA.SEP_HMI.WindowsClasses.ScriptManager)scriptManagerList[0];
+			ScriptAssignInfo = new SCRIPT_ASSIGN_INFO[NUMBER_OF_FKEYS];
+			WatchMngr = new CALDEVIA.SEP_HMI.WindowsClasses.WatchManager();
+			DimFrm = new Form();
+
+            this._MapFileManager = new MapFileManager();
 
 			//--------------------------------------------------
 			//Initilize the docking manager
@@ -92,7 +98,75 @@ namespace CALDEVIA.SEP_HMI.Forms
             timerTimeElapsed.Enabled = false;
             timerDimFormRemove.Enabled = false;
             timerWatches.Enabled = false;
-            
+
+			axChartFX1.init();
+			CreateDockWindows();
+			_toolBarManager.AddControl(toolBarFuncKeys);
+			_toolBarManager.AddControl(toolBarConnection);
+			_toolBarManager.AddControl(toolBarIgnite);
+			_filler.ContextMenu = _contextMenuScriptTabs;
+			foreach(string[] command in SCRIPT_COMMANDS)
+				listBoxIntellisense.Items.Add(new GListBoxItem(command[0], -1, command[1]));
+			timerTimeElapsed.Enabled = true;
+		}
+
+		/// <summary>
+		/// The script commands that ScriptManager interprets, with the tip the completion list shows.
+		/// </summary>
+		private static readonly string[][] SCRIPT_COMMANDS = {
+			new string[] {"CLEARPAD", "#CLEARPAD - clears the pad"},
+			new string[] {"DELAY", "#DELAY ms - waits"},
+			new string[] {"ENDLOG", "#ENDLOG - closes the log"},
+			new string[] {"GOTO", "#GOTO label - jumps to #LABEL label"},
+			new string[] {"LABEL", "#LABEL label - a target of #GOTO"},
+			new string[] {"LOG", "#LOG text - writes to the log"},
+			new string[] {"MESSAGE", "#MESSAGE text - shows a message"},
+			new string[] {"NEWLOG", "#NEWLOG - starts a new log"},
+			new string[] {"PAD", "#PAD text - writes to the pad"},
+			new string[] {"PADLOG", "#PADLOG - logs into the pad"},
+			new string[] {"PAUSE", "#PAUSE - pauses the script"},
+			new string[] {"PLOT", "#PLOT - plots the drive's recording"},
+			new string[] {"PRINT", "#PRINT text - writes to the terminal"},
+			new string[] {"RESET", "#RESET - resets the drive"},
+			new string[] {"SKIPIF", "#SKIPIF left op right - skips the next line"},
+			new string[] {"TERMINAL", "#TERMINAL a|b - sends commands to the terminal"},
+			new string[] {"WAITFOR", "#WAITFOR left op right - waits until true"},
+			new string[] {"WATCH", "#WATCH name - adds a watch"},
+			new string[] {"YAXIS", "#YAXIS min max - sets the chart's Y axis"}
+		};
+
+		private System.Windows.Forms.Timer timerMain = new System.Windows.Forms.Timer();
+		private System.Windows.Forms.Timer timerTerminal = new System.Windows.Forms.Timer();
+		private System.Windows.Forms.Timer timerScript = new System.Windows.Forms.Timer();
+		private System.Windows.Forms.Timer timerDimFormRemove = new System.Windows.Forms.Timer();
+		private System.Windows.Forms.Timer timerWatches = new System.Windows.Forms.Timer();
+		private System.Windows.Forms.TextBox txtVersion = new System.Windows.Forms.TextBox();
+
+		/// <summary>
+		/// The elapsed-time clock counts from now.
+		/// </summary>
+		private void QueryTimeSpan()
+		{
+			LastResetTime = DateTime.Now.TimeOfDay;
+		}
+
+		private void menuItemResetClock_Click(object sender, System.EventArgs e)
+		{
+			QueryTimeSpan();
+		}
+
+		private void DoMenuItemCheck(Menu.MenuItemCollection items, bool check)
+		{
+			foreach(MenuItem item in items)
+				item.Checked = check;
+		}
+
+		/// <summary>
+		/// Shows the release in the title bar.
+		/// </summary>
+		private void DisplayRelease()
+		{
+			this.Text = "Talbebex SEPLink " + this.SEPLinkVersion;
 		}
 		//////////////////////////////////////////////////////////////////////////////////
 		protected override void Dispose( bool disposing )

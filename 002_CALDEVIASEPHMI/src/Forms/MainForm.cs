@@ -6,16 +6,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using CALDEVIA.SEP_HMI.ClassInfo;
-using CALDEVIA.SEP_HMI.CommDrivers;
-using CALDEVIA.SEP_HMI.CommDrivers.Library;
-using CALDEVIA.SEP_HMI.DLGLib;
 using CALDEVIA.SEP_HMI.Intillisense;
-using CALDEVIA.SEP_HMI.KEBCommDriver;
-using CALDEVIA.SEP_HMI.Statistics;
 using CALDEVIA.SEP_HMI.WindowsClasses;
-using CALDEVIA.SEP_HMI.XMl;
-using CALDEVIA.SEP_HMI.Parser;
-using ToolBarBase;
 
 namespace CALDEVIA.SEP_HMI.Forms
 {

@@ -9,7 +9,6 @@ using CALDEVIA.SEP_HMI;
 using CALDEVIA.SEP_HMI.Utilities.FFT_Utility;
 using CALDEVIA.SEP_HMI.Utilities.HELPER_FUNCTIONS;
 using SfxBar;
-using ToolBarBase;
 
 
 
