@@ -223,7 +223,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                 for (int i = top; i < bottom; i++)
                 {
 
-                    int temp = axChartFX1.HitTest(e.x, i, out seriesIndex, out valueIndex);
+                    int temp = (int)axChartFX1.HitTest(e.x, i, out seriesIndex, out valueIndex);
                     if (temp != -1)
                     {  //if the constantLine is on
                         ChartManager.CursorProc.CursorInProcess = true;
@@ -792,7 +792,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                     // The item's index is used as the series index, so each entry is drawn in its
                     // series' colour; this depends on the lists holding the series in chart order
                     // as FillItems adds them. Drawing errors are ignored.
-                    Color c = ColorTranslator.FromWin32(axChartFX1.Series[(short)e.Index].Color);
+                    Color c = ColorTranslator.FromWin32((int)axChartFX1.Series[(short)e.Index].Color);
                     Brush b = new SolidBrush(c);
                     e.Graphics.DrawString(text, f, b, e.Bounds);
                 }

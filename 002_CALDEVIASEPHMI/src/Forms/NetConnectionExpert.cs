@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace CALDEVIA.SEP_HMI.Forms
+{
+	/// <summary>
+	/// Window of "Connect to server (Expert)". That menu item is disabled and nothing enables it,
+	/// so the window has no content.
+	/// </summary>
+	public class NetConnectionExpert : System.Windows.Forms.Form
+	{
+	}
+}
