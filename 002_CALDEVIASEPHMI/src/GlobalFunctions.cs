@@ -206,6 +206,35 @@ namespace CALDEVIA.SEP_HMI
 				public HelperFuncs(){}
 				#endregion
 
+				private static bool breakingLines;
+
+				/// <summary>
+				/// Windows' RichTextBox takes a lone "\r" (or "\r\n") as a line break and reads it back as
+				/// "\n"; Mono's keeps "\r" as an invisible character on one line. The drive's replies end
+				/// their lines with "\r", so each is turned into "\n" here, in place, keeping colours and
+				/// the caret.
+				/// </summary>
+				public static void BreakLinesAtCR(RichTextBox box)
+				{
+					if(breakingLines || box.Text.IndexOf('\r') == -1)
+						return;
+					breakingLines = true;
+					int start = box.SelectionStart;
+					int length = box.SelectionLength;
+					string text;
+					int cr;
+					while((cr = (text = box.Text).IndexOf('\r')) != -1)
+					{
+						int crlf = (cr + 1 < text.Length && text[cr + 1] == '\n') ? 1 : 0;
+						box.Select(cr, 1 + crlf);
+						box.SelectedText = "\n";
+						if(cr < start)
+							start -= crlf;
+					}
+					box.Select(start, length);
+					breakingLines = false;
+				}
+
 				#region DYNAMIC DATA FUNCTIONS
 
 				public static void sscanf(string input, string format, ref object[] paramlist)

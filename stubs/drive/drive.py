@@ -5,6 +5,7 @@ Answers the drive's text protocol, as the program's callers send and parse it, f
 simulated state, so SEPLink can be run and tested without hardware. Python 3, stdlib only.
 
 Start:   python3 drive.py [--port COM7] [--dir .] [--axes 0,1] [--state FILE]
+--axes lists the axes that answer, as numbers 0..35 or letters A..Z (default 0).
 It opens a pseudo-terminal (raw, no tty echo), links <dir>/<port> to the slave device, prints
 "ready COM7 -> /dev/pts/N" and serves until SIGTERM/SIGINT, then removes the link. It keeps the
 slave open itself, so the program on the other side may close and reopen the link at will.
@@ -18,8 +19,9 @@ Framing (bytes are Latin-1 text):
   - So a transaction `<cmd>\r` reads back exactly `<cmd>\r` + `<line>\r`... + `-->`.
   - Errors are one line starting with "ERR: ". Numbers that don't parse and addresses above FFFF
     give "ERR: bad value".
-  - Output not yet read by the other side is discarded when a new command line starts, so a
-    program that closed the link before reading a reply does not get it after reopening.
+  - When the last program that opened the link closes it, output it left unread and a partly
+    received command line are dropped (the slave is watched with inotify), so a program that
+    closed the link in mid-transaction does not read the old reply after reopening.
 
 Commands (keywords and parameter names are case-insensitive; numbers decimal unless noted):
   \0..\9, \A..\Z  select axis 0..35 (letters = 10..35); no reply lines. If the axis is not in
@@ -55,9 +57,10 @@ Simulation per axis: with MODE non-zero POS moves toward TARGET at SPEED units/s
 current velocity); CURRENT = 300*sin(2*pi*2Hz*t), plus 150 while moving. STATUS bits:
 1 = enabled (MODE != 0), 2 = moving, 4 = at target.
 """
-import argparse, json, math, os, select, signal, sys, termios, time, tty
+import argparse, ctypes, json, math, os, select, signal, struct, sys, termios, time, tty
 
 TICK = 0.0005
+IN_OPEN, IN_CLOSE = 0x20, 0x18	# inotify: open; close after write or read only
 STORED = ["TARGET", "SPEED", "KP", "KI", "MODE"]
 DEFAULTS = {"TARGET": 0, "SPEED": 1000, "KP": 1200, "KI": 50, "MODE": 1}
 LIVE = ["POS", "VEL", "CURRENT", "STATUS"]
@@ -225,7 +228,8 @@ def main():
 	ap.add_argument("--axes", default="0")
 	ap.add_argument("--state")
 	a = ap.parse_args()
-	drive = Drive([int(x) for x in a.axes.split(",")], a.state or os.path.join(a.dir, "drive_state.json"))
+	axes = [int(x) if x.isdigit() else int(x, 36) for x in a.axes.split(",")]
+	drive = Drive(axes, a.state or os.path.join(a.dir, "drive_state.json"))
 
 	master, slave = os.openpty()
 	tty.setraw(slave)
@@ -233,18 +237,29 @@ def main():
 	if os.path.islink(link):
 		os.remove(link)
 	os.symlink(os.ttyname(slave), link)
+	# Opens and closes of the slave by others, so that what a closed client left unread is dropped.
+	libc = ctypes.CDLL(None, use_errno=True)
+	watch = libc.inotify_init1(os.O_NONBLOCK)
+	libc.inotify_add_watch(watch, os.ttyname(slave).encode(), IN_OPEN | IN_CLOSE)
 	signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
 	signal.signal(signal.SIGINT, lambda *_: sys.exit(0))
 	print("ready %s -> %s" % (a.port, os.ttyname(slave)), flush=True)
 
-	buf = ""
+	buf, users = "", 0
 	try:
 		while True:
-			if select.select([master], [], [], drive.sample())[0]:
+			ready = select.select([watch, master], [], [], drive.sample())[0]
+			if watch in ready:
+				events, i = os.read(watch, 4096), 0
+				while i < len(events):
+					mask, size = struct.unpack_from("4xI4xI", events, i)
+					users, i = users + (1 if mask & IN_OPEN else -1), i + 16 + size
+					if users <= 0:
+						users, buf = 0, ""
+						termios.tcflush(slave, termios.TCIFLUSH)
+			if master in ready:
 				out = ""
 				for ch in os.read(master, 1024).decode("latin-1"):
-					if buf == "" and out == "":
-						termios.tcflush(slave, termios.TCIFLUSH)	# unread output of a closed client
 					if ch in "\x08\x7f":
 						buf, out = buf[:-1], out + "\x08"
 					elif ch == "\r":

@@ -830,6 +830,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 					// runs only once.
 					this.textBoxTerminal.Terminal_KeyPress(sender, new KeyPressEventArgs('\r'));
 					e.Handled = true;
+					e.SuppressKeyPress = true;
 				}
 			
 				if(e.KeyCode == Keys.Escape)

@@ -100,6 +100,12 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         public SetLinesToRun _SetLinesToRun = new SetLinesToRun(); 
         #endregion
 
+        protected override void OnTextChanged(EventArgs e)
+        {
+            CALDEVIA.SEP_HMI.Utilities.HELPER_FUNCTIONS.HelperFuncs.BreakLinesAtCR(this);
+            base.OnTextChanged(e);
+        }
+
         #region CTOR
 
         /// <summary>

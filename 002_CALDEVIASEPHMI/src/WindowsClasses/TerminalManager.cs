@@ -37,6 +37,12 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         /// </summary>
         internal CommandBuffer cmdBuf;
         
+        protected override void OnTextChanged(EventArgs e)
+        {
+            CALDEVIA.SEP_HMI.Utilities.HELPER_FUNCTIONS.HelperFuncs.BreakLinesAtCR(this);
+            base.OnTextChanged(e);
+        }
+
         // Constructor.
         public TerminalManager()
         {

@@ -1,108 +1,65 @@
 using System;
 using System.Collections;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace CALDEVIA.SEP_HMI.WindowsClasses.toolbar
 {
 	/// <summary>
-	/// Holds a form's toolbars in a strip along the top of the form, side by side in the order
-	/// they were added, starting a new row when the form is too narrow for the next one.
+	/// Holds a form's toolbars along the top of the form, one row each, in the order they were
+	/// added, above everything else docked on the form at that time.
 	/// </summary>
 	public class ToolBarManager
 	{
 		private Form _form;
-		private Panel _dockArea;
 		private ArrayList _controls = new ArrayList();
-		private bool _arranging = false;
 
 		public ToolBarManager(Form form)
 		{
 			_form = form;
-			_dockArea = new Panel();
-			_dockArea.Dock = DockStyle.Top;
-			_dockArea.Height = 0;
-			_dockArea.Resize += new EventHandler(DockArea_Resize);
-			_form.Controls.Add(_dockArea);
 		}
 
 		/// <summary>
-		/// Puts the control at the end of the strip. A toolbar is kept to one row of buttons.
+		/// Docks the control at the top of the form, below the toolbars added before it.
 		/// </summary>
 		public void AddControl(Control control)
 		{
 			if(_controls.Contains(control))
 				return;
-			ToolBar toolBar = control as ToolBar;
-			if(toolBar != null)
-				toolBar.Wrappable = false;
-			control.Dock = DockStyle.None;
+			control.Dock = DockStyle.Top;
+			if(control.Parent != _form)
+				_form.Controls.Add(control);
+			// Controls are docked from the end of the form's list backwards. The held toolbars
+			// sit at the end, the first added last, so it is docked first and is the top row.
+			_form.Controls.SetChildIndex(control, _form.Controls.Count - 1 - _controls.Count);
 			_controls.Add(control);
-			_dockArea.Controls.Add(control);
-			// Last in the form's z-order is docked first, so the strip spans the whole width of
-			// the form above everything else docked there.
-			_form.Controls.SetChildIndex(_dockArea, _form.Controls.Count - 1);
-			Arrange();
+			if(!control.IsHandleCreated)
+				control.HandleCreated += new EventHandler(Control_HandleCreated);
 		}
 
 		/// <summary>
-		/// Takes the control out of the strip (and off the form).
+		/// Mono's toolbar fits its height to its buttons only when its bounds change after its
+		/// window exists; docked before that, it keeps the height the designer gave it. Docking it
+		/// again then fits it.
+		/// </summary>
+		private void Control_HandleCreated(object sender, EventArgs e)
+		{
+			Control control = (Control)sender;
+			control.HandleCreated -= new EventHandler(Control_HandleCreated);
+			if(!_controls.Contains(control))
+				return;
+			control.Dock = DockStyle.None;
+			control.Dock = DockStyle.Top;
+		}
+
+		/// <summary>
+		/// Takes the control off the form; the rows below it move up.
 		/// </summary>
 		public void RemoveControl(Control control)
 		{
 			if(!_controls.Contains(control))
 				return;
 			_controls.Remove(control);
-			_dockArea.Controls.Remove(control);
-			Arrange();
-		}
-
-		private void DockArea_Resize(object sender, EventArgs e)
-		{
-			Arrange();
-		}
-
-		/// <summary>
-		/// Lays the controls out left to right, row under row, and sizes the strip to them.
-		/// </summary>
-		private void Arrange()
-		{
-			// Setting the strip's height raises Resize again.
-			if(_arranging)
-				return;
-			_arranging = true;
-			int x = 0;
-			int y = 0;
-			int rowHeight = 0;
-			foreach(Control control in _controls)
-			{
-				int width = ToolBarWidth(control);
-				if(x > 0 && x + width > _dockArea.ClientSize.Width)
-				{
-					x = 0;
-					y += rowHeight;
-					rowHeight = 0;
-				}
-				control.SetBounds(x, y, width, control.Height);
-				x += width;
-				rowHeight = Math.Max(rowHeight, control.Height);
-			}
-			_dockArea.Height = y + rowHeight;
-			_arranging = false;
-		}
-
-		/// <summary>
-		/// A toolbar is as wide as its buttons; any other control keeps its width.
-		/// </summary>
-		private static int ToolBarWidth(Control control)
-		{
-			ToolBar toolBar = control as ToolBar;
-			if(toolBar == null)
-				return control.Width;
-			int right = 0;
-			foreach(ToolBarButton button in toolBar.Buttons)
-				right = Math.Max(right, button.Rectangle.Right);
-			return right > 0 ? right + 2 : control.Width;
+			_form.Controls.Remove(control);
 		}
 	}
 }
