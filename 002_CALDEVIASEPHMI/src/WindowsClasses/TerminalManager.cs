@@ -131,7 +131,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                 //get result from the SlaveController.
                 /////////////////////////////////////
 				
-                if (((SerialDriverBase)AppBase.app).Online || AppBase.app.CommDriver == CDriversContainer.DriverNames.serialBase)
+                if (((SerialDriverBase)AppBase.app).Online || AppBase.app.CommDriver == CDriversContainer.DriverNames.NetUser)
                 {
                     if (result != "")
                     {					//if 'result' is not empty
