@@ -184,6 +184,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 					MessageBox.Show("Failed to open comm");
 					return;
 				}
+				AppBase.frm.SetOfflineMenue(false);
 			}
 			catch
 			{}
