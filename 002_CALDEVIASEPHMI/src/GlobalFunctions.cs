@@ -232,6 +232,8 @@ namespace CALDEVIA.SEP_HMI
 							start -= crlf;
 					}
 					box.Select(start, length);
+					// Mono's undo of these replacements cuts the wrong characters; they are not the user's edits.
+					box.ClearUndo();
 					breakingLines = false;
 				}
 
