@@ -669,6 +669,9 @@ namespace CALDEVIA.SEP_HMI.Forms
 			this.NUM_WATCHES++;
             WatchMngr._WatchMaskList.AddMask();
             WatchMngr.WatchFormat.Add((object)(WatchManager.WATCH_FORMAT.Default));
+			// Mono's list view lets no click reach an empty name, so the new row's name is opened
+			// for typing here.
+			item.BeginEdit();
 		}
 
 		private void menuItemRemoveWatch_Click(object sender, System.EventArgs e)
