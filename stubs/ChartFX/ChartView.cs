@@ -1,7 +1,7 @@
 // Stand-in for the ChartFX chart's window, which can't be had here: it fills the AxHost stand-in and draws the
 // chart object plainly: the toolbar's items as buttons (a command with sub-commands opens a menu of them), a frame
-// with the axis ranges, the visible series as lines (hidden points break the line) and the constant lines. Its
-// client coordinates are the host's, so the mouse events it raises carry host coordinates.
+// with the axis ranges and the X axis title, the visible series as lines (hidden points break the line) and the
+// constant lines. Its client coordinates are the host's, so the mouse events it raises carry host coordinates.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -39,8 +39,10 @@ namespace ChartfxLib
 		}
 
 		#region toolbar
-		/// <summary>One button per visible toolbar item that shows a command; buttons are remade only when the
-		/// list of commands changes, else their text is brought up to date.</summary>
+		private const int ButtonHeight = 24;
+
+		/// <summary>One button per visible toolbar item that shows a command, in rows as wide as the view; buttons
+		/// are remade only when the list of commands changes, else their text and place are brought up to date.</summary>
 		internal void SyncToolBar()
 		{
 			List<short> ids = new List<short>();
@@ -70,17 +72,30 @@ namespace ChartfxLib
 					bar.Controls.Add(b);
 				}
 			}
-			int x = 2;
+			int x = 2, y = 2;
 			foreach (Button b in buttons)
 			{
 				SfxBar.CommandItem cmd = chart.Commands[(short)b.Tag];
 				string text = (cmd.Text.Length > 0) ? cmd.Text : "Menu";
 				b.Text = (cmd.SubCommands.Count > 0) ? text + "..." : text;
-				b.SetBounds(x, 2, TextRenderer.MeasureText(b.Text, b.Font).Width + 16, bar.Height - 4);
+				int width = TextRenderer.MeasureText(b.Text, b.Font).Width + 16;
+				if (x > 2 && x + width > ClientSize.Width)
+				{
+					x = 2;
+					y += ButtonHeight + 2;
+				}
+				b.SetBounds(x, y, width, ButtonHeight);
 				x = b.Right + 2;
 			}
+			bar.Height = y + ButtonHeight + 2;
 			bar.Visible = buttons.Count > 0;
 			Invalidate();
+		}
+
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			base.OnSizeChanged(e);
+			SyncToolBar();
 		}
 
 		private void OnButtonClick(object sender, EventArgs e)
@@ -117,6 +132,8 @@ namespace ChartfxLib
 			g.DrawString(ax.Min.ToString("G5"), Font, Brushes.Black, r.Left, r.Bottom + 4);
 			string xMax = ax.Max.ToString("G5");
 			g.DrawString(xMax, Font, Brushes.Black, r.Right - g.MeasureString(xMax, Font).Width, r.Bottom + 4);
+			if (!string.IsNullOrEmpty(ax.Title))
+				g.DrawString(ax.Title, Font, Brushes.Black, r.Left + (r.Width - g.MeasureString(ax.Title, Font).Width) / 2, r.Bottom + 4);
 
 			g.SetClip(r);
 			foreach (ChartFXClass.SeriesData s in chart.series)
