@@ -373,10 +373,19 @@ namespace ChartfxLib
 			if (sink == null)
 				return;
 			short nRes = 0;
-			if (cmd.Added)
-				sink.UserCommand(id, 0, ref nRes);
-			else
-				sink.InternalCommand(id, 0, ref nRes);
+			try
+			{
+				if (cmd.Added)
+					sink.UserCommand(id, 0, ref nRes);
+				else
+					sink.InternalCommand(id, 0, ref nRes);
+			}
+			catch (Exception e)
+			{
+				// The ActiveX chart raises its events through COM, where an exception thrown by the program's
+				// handler ends as a failed call that the chart ignores: it stops there, and the program goes on.
+				Console.Error.WriteLine(e);
+			}
 		}
 
 		internal void RaiseMouse(MouseButtons button, bool down, bool doubleClick, int x, int y)
