@@ -156,6 +156,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             else if (e.wParam == CALDEVIA.SEP_HMI.Forms.MainForm.NUMBER_OF_FKEYS) // One Second per Division
             {
                 axChartFX1.TimeScale = 1.0;
+                axChartFX1.UpdateSacalingMenues();
                 axChartFX1.ShowChartsHistory(axChartFX1.ChartsData.CurrentlyOpened);
                 FillItems();
                 // Axis index 2 is the X axis used for cursor conversions elsewhere; its minor step
@@ -165,6 +166,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             else if (e.wParam == 11) // 0.5 Second per Division
             {
                 axChartFX1.TimeScale = 0.5;
+                axChartFX1.UpdateSacalingMenues();
                 axChartFX1.ShowChartsHistory(axChartFX1.ChartsData.CurrentlyOpened);
                 FillItems();
                 axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 0.5;
@@ -172,6 +174,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             else if (e.wParam == 12) // 1 Second per 16 Division
             {
                 axChartFX1.TimeScale = 1.0 / 16.0;
+                axChartFX1.UpdateSacalingMenues();
                 axChartFX1.ShowChartsHistory(axChartFX1.ChartsData.CurrentlyOpened);
                 FillItems();
                 axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 1.0 / 16.0;
