@@ -525,6 +525,15 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         /// <param name="reset"></param>
         public void CreateScriptFile(bool reset)
         {
+            // checking if the wanted data dir exsits
+            int pathIndex = scriptDatFilePath.LastIndexOf("\\");
+            string folderPath = scriptDatFilePath.Remove(pathIndex, scriptDatFilePath.Length - pathIndex);
+
+            // The user folder is created on first use so that a fresh install can write logs.
+            if (!Directory.Exists(folderPath))
+                // if not, create the wanted data dir
+                Directory.CreateDirectory(folderPath);
+
             // if case we are deleting the old file and creating a new one
             if (reset)
             {
@@ -536,15 +545,6 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                     // deleting the script data file
                     File.Delete(scriptDatFilePath);
                 }
-
-                // checking if the wanted data dir exsits
-                int pathIndex = scriptDatFilePath.LastIndexOf("\\");
-                string folderPath = scriptDatFilePath.Remove(pathIndex, scriptDatFilePath.Length - pathIndex);
-
-                // The user folder is created on first use so that a fresh install can write logs.
-                if (!Directory.Exists(folderPath))
-                    // if not, create the wanted data dir
-                    Directory.CreateDirectory(folderPath);
 
                 // now creating the file for writing
                 scriptDatFile = File.CreateText(scriptDatFilePath);
