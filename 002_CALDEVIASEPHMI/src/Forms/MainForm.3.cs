@@ -120,6 +120,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 						// Marking the key as handled stops Enter, Tab or Space from also being
 						// typed into the script.
 						e.Handled = true;
+						e.SuppressKeyPress = true;
 					}
 					showIntellisenseToolTip(false);
                     listBoxIntellisense.Hide();
