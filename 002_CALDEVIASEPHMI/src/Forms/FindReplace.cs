@@ -203,10 +203,14 @@ namespace CALDEVIA.SEP_HMI.Forms{
 				indexToText = m_Creator.SelectionStart + m_Creator.SelectionLength;
 				// An end of -1 searches to the end of the text; if nothing is found, the search
 				// wraps once to the start.
-				if(m_Creator.Find(textBoxFind.Text, indexToText, -1, (RichTextBoxFinds)ComparisonType) == -1)
+				int found = m_Creator.Find(textBoxFind.Text, indexToText, -1, (RichTextBoxFinds)ComparisonType);
+				if(found == -1)
 				{
-					m_Creator.Find(textBoxFind.Text, 0, (RichTextBoxFinds)ComparisonType);
+					found = m_Creator.Find(textBoxFind.Text, 0, (RichTextBoxFinds)ComparisonType);
 				}
+				// Mono's Find returns the match without selecting it, so the match is selected here.
+				if(found != -1 && !checkBoxNoHiglight.Checked)
+					m_Creator.Select(found, textBoxFind.Text.Length);
 			}
 		}
 
