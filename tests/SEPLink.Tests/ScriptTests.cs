@@ -38,7 +38,7 @@ namespace SEPLink.Tests
 
 		/// <summary>
 		/// Puts the text in the pad and presses Run, then waits for the script thread to end,
-		/// doing what the callback says with each window that opens meanwhile.
+		/// handing each window that opens meanwhile to the callback once.
 		/// </summary>
 		private void RunInPad(string text, Func<Form, bool> onWindow)
 		{
@@ -47,13 +47,14 @@ namespace SEPLink.Tests
 			form.CurrentScriptManager = Pad;
 			Pad.Text = text;
 			program.Click("buttonScriptGo_Click");
+			List<Form> handled = new List<Form>();
 			DateTime end = DateTime.Now.AddSeconds(20);
 			while (Pad.scriptThread != null && DateTime.Now < end)
 			{
 				ProgramFixture.Pump(20);
 				foreach (Form window in new List<Form>(EnumerateForms()))
-					if (window != form && window.Visible && onWindow != null && onWindow(window))
-						ProgramFixture.Pump(100);
+					if (window != form && window.Visible && !handled.Contains(window) && onWindow != null && onWindow(window))
+						handled.Add(window);
 			}
 			Assert.Null(Pad.scriptThread);
 		}
