@@ -176,6 +176,7 @@ namespace SEPLink.Tests
 			ProgramFixture.Member(form, "SaveLoadFkeys", true);
 			string cmd = form.ScriptAssignInfo[2].cmd;
 			string label = form.toolBarButtonf3.Text;
+			string unassigned = form.toolBarButtonf4.Text;
 
 			form.ScriptAssignInfo[2] = new MainForm.SCRIPT_ASSIGN_INFO();
 			ToolBarButton[] keys = { form.toolBarButtonf1, form.toolBarButtonf2, form.toolBarButtonf3, form.toolBarButtonf4,
@@ -185,6 +186,7 @@ namespace SEPLink.Tests
 				keys[i].Text = "F" + (i + 1);
 			Assert.Equal("KP=1250|KP", cmd);
 			Assert.Equal("Gain", label);
+			Assert.Equal("F4", unassigned);
 		}
 			[Fact]
 		public void AutoCompleteInsertsTheCommandChosenWithEnterAndTheKeyIsNotTyped()

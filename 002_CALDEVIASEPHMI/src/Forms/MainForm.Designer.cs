@@ -58,6 +58,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 			CreateNewScript(NUMBER_OF_SCRIPTS++);
 			CurrentScriptManager = (CALDEVIA.SEP_HMI.WindowsClasses.ScriptManager)scriptManagerList[0];
 			ScriptAssignInfo = new SCRIPT_ASSIGN_INFO[NUMBER_OF_FKEYS];
+			for(int i = 0; i < NUMBER_OF_FKEYS; i++)
+				ScriptAssignInfo[i].btnName = "F" + (i + 1).ToString();
 			WatchMngr = new CALDEVIA.SEP_HMI.WindowsClasses.WatchManager();
 			DimFrm = new Form();
 
