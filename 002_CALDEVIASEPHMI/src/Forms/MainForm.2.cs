@@ -552,6 +552,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 				if(File.Exists(this.CommFileNames.MainFormSizeLocationFilePath))
 				{				
 					Stream File = System.IO.File.Open(this.CommFileNames.MainFormSizeLocationFilePath, FileMode.Open);
+					this.StartPosition = FormStartPosition.Manual;
 					this.DesktopBounds = (Rectangle)formatter.Deserialize(File);
 					this.WindowState=(FormWindowState)formatter.Deserialize(File);
 
