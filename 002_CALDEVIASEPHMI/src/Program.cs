@@ -13,6 +13,13 @@ namespace CALDEVIA.SEP_HMI
 		[STAThread]
 		public static void Main()
 		{
+			// As the framework does: an exception a window's handler leaves shows the exception dialog
+			// (Continue / Quit). Mono, taking itself for non-interactive, would end the program instead.
+			Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e)
+			{
+				if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+					Application.Exit();
+			};
 			AppBase.app = new AppBase();
 			AppBase.frm = new CALDEVIA.SEP_HMI.Forms.MainForm();
 			Application.Run(AppBase.frm);
