@@ -92,6 +92,12 @@ namespace ChartfxLib
 			Invalidate();
 		}
 
+		/// <summary>The buttons are placed from their measured text: the form's auto-scaling at load, which moves and
+		/// widens child controls, leaves them where they are placed.</summary>
+		protected override void ScaleCore(float dx, float dy)
+		{
+		}
+
 		protected override void OnSizeChanged(EventArgs e)
 		{
 			base.OnSizeChanged(e);

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using CALDEVIA.SEP_HMI.Forms;
 using CALDEVIA.SEP_HMI.Utilities.MapManager;
@@ -48,26 +50,6 @@ namespace SEPLink.Tests
 		}
 
 		/// <summary>
-		/// From now on, every 200 ms, hands each open form of type T to action until action
-		/// returns true: drives a modal dialog that the next call opens.
-		/// </summary>
-		private static Timer WhenOpen<T>(Func<T, bool> action) where T : Form
-		{
-			Timer timer = new Timer();
-			timer.Interval = 200;
-			timer.Tick += delegate
-			{
-				timer.Stop();
-				foreach (Form open in Application.OpenForms)
-					if (open is T && action((T)open))
-						return;
-				timer.Start();
-			};
-			timer.Start();
-			return timer;
-		}
-
-		/// <summary>
 		/// Back to the fixture's state: the stand-in's port by its full path, online on axis 0.
 		/// </summary>
 		private void Reconnect(string directory)
@@ -87,7 +69,7 @@ namespace SEPLink.Tests
 			try
 			{
 				string port = null;
-				using (WhenOpen<CommSetForm>(delegate(CommSetForm dialog)
+				using (ProgramFixture.WhenOpen<CommSetForm>(delegate(CommSetForm dialog)
 				{
 					port = ((ComboBox)ProgramFixture.Member(dialog, "comboBoxPort")).Text;
 					ProgramFixture.Member(dialog, "buttonAxis_Click", ProgramFixture.Member(dialog, "buttonAxis1"), EventArgs.Empty);
@@ -123,7 +105,7 @@ namespace SEPLink.Tests
 				Environment.CurrentDirectory = program.Dir;
 				// A fresh window's menu.
 				Form.SetOfflineMenue(true);
-				using (WhenOpen<CommSetForm>(delegate(CommSetForm dialog)
+				using (ProgramFixture.WhenOpen<CommSetForm>(delegate(CommSetForm dialog)
 				{
 					offlineBehindDialog = !AppBase.app.Online && Form._statusBar.Panels[4].Text == "Offline";
 					ProgramFixture.Member(dialog, "btnConnect_Click", dialog, EventArgs.Empty);
@@ -140,6 +122,75 @@ namespace SEPLink.Tests
 			finally
 			{
 				Reconnect(directory);
+			}
+		}
+
+		[Fact]
+		public void SettingsDialogRefusesToLoadAFileThatHoldsNoSettings()
+		{
+			string file = Path.Combine(program.Dir, "notes.SepCom");
+			File.WriteAllText(file, "not settings at all");
+			CALDEVIA.SEPSerialBase.CommLine.CommLineSettings before = CDriversContainer.settings;
+			string message = null;
+			try
+			{
+				using (CommSetForm dialog = new CommSetForm(before))
+				{
+					// Mono's file dialog gets the name and Open, then the message box is read and closed.
+					object files = ProgramFixture.Member(dialog, "openFileDialog1");
+					Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files);
+					using (ProgramFixture.WhenOpen<Form>(delegate(Form window)
+					{
+						if (window.Controls.Contains(part("fileNameComboBox")))
+						{
+							part("fileNameComboBox").Text = file;
+							((Button)part("openSaveButton")).PerformClick();
+						}
+						else if (window.GetType().Name == "MessageBoxForm")
+						{
+							message = (string)ProgramFixture.Member(window, "msgbox_text");
+							window.Close();
+						}
+						return message != null;
+					}))
+						ProgramFixture.Member(dialog, "menuItem3_Click", dialog, EventArgs.Empty);
+				}
+			}
+			finally
+			{
+				CDriversContainer.settings = before;
+			}
+			Assert.Equal("Error opening XML settings file", message);
+		}
+
+		[Fact]
+		public void LineThatBreaksGoesOfflineAndOneCtrlSReconnects()
+		{
+			string dir = Path.Combine(program.Dir, "broken");
+			Directory.CreateDirectory(dir);
+			Process drive = ProgramFixture.StartDrive(dir, "0");
+			try
+			{
+				CDriversContainer.settings.port = Path.Combine(dir, "COM7");
+				AppBase.app.SaveCommunicationParam("\\0");
+				Assert.True(AppBase.app.ConnectWithExistingSettings());
+				drive.Kill();
+				drive.WaitForExit();
+				ProgramFixture.Pump(500);
+				Assert.Contains("broke", Form.textBoxTerminal.Text);
+				Assert.Equal("Offline", Form._statusBar.Panels[4].Text);
+
+				drive = ProgramFixture.StartDrive(dir, "0");
+				Key(Keys.Control | Keys.S);
+				Assert.True(AppBase.app.Online);
+				Assert.Equal("Online", Form._statusBar.Panels[4].Text);
+			}
+			finally
+			{
+				// Back on the fixture's line first, so that this drive's end breaks no line.
+				Reconnect(Environment.CurrentDirectory);
+				drive.Kill();
+				drive.WaitForExit();
 			}
 		}
 
@@ -192,6 +243,26 @@ namespace SEPLink.Tests
 			program.Click("Terminal_menuItemUndo_Click");
 
 			Assert.Equal(new[] { "-->KP", "1200", "-->nosuch", "ERR: unknown command", "-->" }, Form.textBoxTerminal.Lines);
+		}
+
+		[Fact]
+		public void BackspaceDeletesTheTypedTextButNotThePrompt()
+		{
+			program.Click("Terminal_menuItemClear_Click");
+			Enter("KP");
+			Form.textBoxTerminal.AppendText("abc");
+			Form.textBoxTerminal.SelectionStart = Form.textBoxTerminal.Text.Length;
+
+			// As the window gets the key: its key-down, then the character it types.
+			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+			for (int i = 0; i < 6; i++)
+			{
+				wndProc.Invoke(Form.textBoxTerminal, new object[] { Message.Create(Form.textBoxTerminal.Handle, 0x100, (IntPtr)Keys.Back, IntPtr.Zero) });
+				wndProc.Invoke(Form.textBoxTerminal, new object[] { Message.Create(Form.textBoxTerminal.Handle, 0x102, (IntPtr)'\b', IntPtr.Zero) });
+			}
+			ProgramFixture.Pump(50);
+
+			Assert.Equal(new[] { "-->KP", "1200", "-->" }, Form.textBoxTerminal.Lines);
 		}
 
 		[Fact]
@@ -269,55 +340,58 @@ namespace SEPLink.Tests
 			string map = Path.Combine(program.Dir, "job7.map");
 			File.WriteAllLines(map, new[] { "00000100   _speed", "00000102   _axis" });
 			MapFileManager mapFile = (MapFileManager)ProgramFixture.Member(Form, "_MapFileManager");
-			string mapBefore = mapFile.MapFilePath;
+			string mapBefore = mapFile.MapFilePath ?? "";
 			object watches = ProgramFixture.Member(Form, "WatchMngr");
 			ListView list = Form.listViewWatches;
-			try
+			ProgramFixture.KeepingMapPath(delegate
 			{
-				mapFile.MapFilePath = map;
-				program.Click("menuItemAddWatch_Click");
-				program.Click("menuItemAddWatch_Click");
-				list.Items[0].Text = "op 100";
-				list.Items[1].Text = "rd @_speed";
-				ProgramFixture.Member(Form, "listViewWatches_ColumnClick", list, new ColumnClickEventArgs(0));
-				Assert.True(list.Items[0].Checked && list.Items[1].Checked);
+				try
+				{
+					mapFile.MapFilePath = map;
+					program.Click("menuItemAddWatch_Click");
+					program.Click("menuItemAddWatch_Click");
+					list.Items[0].Text = "op 100";
+					list.Items[1].Text = "rd @_speed";
+					ProgramFixture.Member(Form, "listViewWatches_ColumnClick", list, new ColumnClickEventArgs(0));
+					Assert.True(list.Items[0].Checked && list.Items[1].Checked);
 
-				list.Items[0].Selected = true;
-				string[] shown = new string[4];
-				string[] formats = { "Binary", "Decimal", "Hex", "Default" };
-				for (int i = 0; i < formats.Length; i++)
-				{
-					program.Click("menuItemWatchFormat" + formats[i] + "_Click");
-					ProgramFixture.Member(watches, "Update", true);
-					shown[i] = list.Items[0].SubItems[1].Text;
-				}
-				Assert.Equal(new[] { "B10100101", "D165", "H00A5", "H00A5" }, shown);
-				Assert.Equal("H00A5", list.Items[1].SubItems[1].Text);
-
-				// Set Mask acts on the row the mouse went down on.
-				ProgramFixture.Member(Form, "listViewWatches_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-				using (WhenOpen<Form>(delegate(Form dialog)
-				{
-					if (dialog.GetType().Name != "frmChooseMask")
-						return false;
-					((RadioButton)ProgramFixture.Member(dialog, "radioButtonSetMask")).Checked = true;
-					((TextBox)ProgramFixture.Member(dialog, "t")).Text = "hF";
-					ProgramFixture.Member(dialog, "buttonOk_Click", dialog, EventArgs.Empty);
-					return true;
-				}))
-					program.Click("menuItemSetWatchMask_Click");
-				ProgramFixture.Member(watches, "Update", true);
-				Assert.Equal("H5", list.Items[0].SubItems[1].Text);
-			}
-			finally
-			{
-				while (list.Items.Count > 0)
-				{
 					list.Items[0].Selected = true;
-					program.Click("menuItemRemoveWatch_Click");
+					string[] shown = new string[4];
+					string[] formats = { "Binary", "Decimal", "Hex", "Default" };
+					for (int i = 0; i < formats.Length; i++)
+					{
+						program.Click("menuItemWatchFormat" + formats[i] + "_Click");
+						ProgramFixture.Member(watches, "Update", true);
+						shown[i] = list.Items[0].SubItems[1].Text;
+					}
+					Assert.Equal(new[] { "B10100101", "D165", "H00A5", "H00A5" }, shown);
+					Assert.Equal("H00A5", list.Items[1].SubItems[1].Text);
+
+					// Set Mask acts on the row the mouse went down on.
+					ProgramFixture.Member(Form, "listViewWatches_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+					using (ProgramFixture.WhenOpen<Form>(delegate(Form dialog)
+					{
+						if (dialog.GetType().Name != "frmChooseMask")
+							return false;
+						((RadioButton)ProgramFixture.Member(dialog, "radioButtonSetMask")).Checked = true;
+						((TextBox)ProgramFixture.Member(dialog, "t")).Text = "hF";
+						ProgramFixture.Member(dialog, "buttonOk_Click", dialog, EventArgs.Empty);
+						return true;
+					}))
+						program.Click("menuItemSetWatchMask_Click");
+					ProgramFixture.Member(watches, "Update", true);
+					Assert.Equal("H5", list.Items[0].SubItems[1].Text);
 				}
-				mapFile.MapFilePath = mapBefore;
-			}
+				finally
+				{
+					while (list.Items.Count > 0)
+					{
+						list.Items[0].Selected = true;
+						program.Click("menuItemRemoveWatch_Click");
+					}
+					mapFile.MapFilePath = mapBefore;
+				}
+			});
 		}
 	}
 }

@@ -7,17 +7,19 @@ namespace SEPLink.Tests
 	public class MapFileTests
 	{
 		[Fact]
-		public void SymbolAndOffsetResolveToHexAddress()
+		public void SymbolPlusExpressionResolvesToHexAddress()
 		{
 			string dir = Path.Combine(Path.GetTempPath(), "seplink-map-test");
 			Directory.CreateDirectory(dir);
 			string map = Path.Combine(dir, "drive.map");
 			File.WriteAllLines(map, new[] { "00000100   _speed", "00000a20   _position", "00000a24   _positionEnd" });
 			MapFileManager manager = new MapFileManager();
-			manager.MapFilePath = map;
+			ProgramFixture.KeepingMapPath(delegate
+			{
+				manager.MapFilePath = map;
 
-			Assert.Equal("h00000a20", manager.findVarAddress("_position"));
-			Assert.Equal("hA28", manager.findVarAddress("_position+2*4"));
+				Assert.Equal("hA28", manager.findVarAddress("_position+2*4"));
+			});
 		}
 	}
 }

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CALDEVIA.SEP_HMI.Forms;
 using CALDEVIA.SEPDriversContainer;
+using Microsoft.Win32;
 using Xunit;
 
 // The program's state is static (AppBase.app, AppBase.frm, the registry, the files beside the exe):
@@ -95,6 +96,53 @@ namespace SEPLink.Tests
 		{
 			Member(Form, handler, Form, EventArgs.Empty);
 			Pump(50);
+		}
+
+		/// <summary>
+		/// From now on, every 100 ms, hands each open form of type T to action until action
+		/// returns true: drives the modal dialogs that the next call opens.
+		/// </summary>
+		public static System.Windows.Forms.Timer WhenOpen<T>(Func<T, bool> action) where T : Form
+		{
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				timer.Stop();
+				for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+					if (Application.OpenForms[i] is T && action((T)Application.OpenForms[i]))
+						return;
+				timer.Start();
+			};
+			timer.Start();
+			return timer;
+		}
+
+		/// <summary>
+		/// Runs body, then puts the map path the program keeps in the registry back as it was: Mono
+		/// keeps its registry on disk, where every later start of the program reads it.
+		/// </summary>
+		public static void KeepingMapPath(Action body)
+		{
+			const string key = @"SOFTWARE\Talbebex\SEPLink";
+			object before = null;
+			using (RegistryKey read = Registry.LocalMachine.OpenSubKey(key))
+				if (read != null)
+					before = read.GetValue("MapFilePath");
+			try
+			{
+				body();
+			}
+			finally
+			{
+				using (RegistryKey write = Registry.LocalMachine.CreateSubKey(key))
+				{
+					if (before == null)
+						write.DeleteValue("MapFilePath", false);
+					else
+						write.SetValue("MapFilePath", before);
+				}
+			}
 		}
 
 		public void Dispose()

@@ -116,6 +116,26 @@ namespace SEPLink.Tests
 		}
 
 		[Fact]
+		public void StopEndsAWaitOnTheDriveAndShowsNoException()
+		{
+			MainForm form = program.Form;
+			program.Click("Terminal_menuItemClear_Click");
+			form._filler.SelectedIndex = 0;
+			form.CurrentScriptManager = Pad;
+			Pad.Text = "#WAITFOR POS>=100000\n";
+			program.Click("buttonScriptGo_Click");
+			ProgramFixture.Pump(300);
+			bool waiting = Pad.scriptThread != null;
+			program.Click("buttonScriptStop_Click");
+			ProgramFixture.Pump(300);
+			string terminal = form.textBoxTerminal.Text;
+			Pad.Clear();
+
+			Assert.True(waiting);
+			Assert.Equal("-->", terminal);
+		}
+
+		[Fact]
 		public void DumpsInTwoTabsComparedShowTheChangedValueInThePad()
 		{
 			MainForm form = program.Form;
@@ -126,22 +146,14 @@ namespace SEPLink.Tests
 			program.Click("buttonScriptDump_Click");
 			AppBase.app.AppTransact("KP=1200", true, true);
 
-			Timer timer = new Timer();
-			timer.Interval = 50;
-			timer.Tick += delegate
+			using (ProgramFixture.WhenOpen<FormScriptCompare>(delegate(FormScriptCompare window)
 			{
-				foreach (Form window in EnumerateForms())
-					if (window is FormScriptCompare)
-					{
-						timer.Stop();
-						((ComboBox)ProgramFixture.Member(window, "comboBoxScript1")).SelectedIndex = 0;
-						((ComboBox)ProgramFixture.Member(window, "comboBoxScript2")).SelectedIndex = 1;
-						((Button)ProgramFixture.Member(window, "buttonOk")).PerformClick();
-						return;
-					}
-			};
-			timer.Start();
-			program.Click("menuItemCompareScripts_Click");
+				((ComboBox)ProgramFixture.Member(window, "comboBoxScript1")).SelectedIndex = 0;
+				((ComboBox)ProgramFixture.Member(window, "comboBoxScript2")).SelectedIndex = 1;
+				((Button)ProgramFixture.Member(window, "buttonOk")).PerformClick();
+				return true;
+			}))
+				program.Click("menuItemCompareScripts_Click");
 			string[] result = Pad.Lines;
 
 			form._filler.SelectedIndex = 1;

@@ -723,6 +723,12 @@ namespace CALDEVIA.SEP_HMI.Forms
 		///<summary>Performs the same operatins as the user has to do, to disconnect the serial port (offline)</summary>
 		public void OnClose()
 		{
+			// The reader thread reports a line that broke.
+			if(this.InvokeRequired)
+			{
+				this.BeginInvoke(new MethodInvoker(OnClose));
+				return;
+			}
 			this.toolBarButtonOfflineOnline.Tag = "0";
 			this.toolBarButtonOfflineOnline.Text = "Offline";
 			this.toolBarButtonOfflineOnline.ImageIndex = 0;
@@ -856,7 +862,10 @@ namespace CALDEVIA.SEP_HMI.Forms
 						first--;
 					int startSelection = this.textBoxTerminal.SelectionStart;
 					if(startSelection < first || (startSelection == first && this.textBoxTerminal.SelectionLength == 0))
+					{
 						e.Handled = true;
+						e.SuppressKeyPress = true;
+					}
 				}
 			
 				if(e.Control && e.KeyCode == Keys.S)

@@ -234,18 +234,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 			{
 				ChangeRunStateVisual(3);
 				
-				if (CurrentRunningScript.scriptThread.ThreadState == System.Threading.ThreadState.WaitSleepJoin)
-				{
-					try
-					{
-						// if the thread was running a wait command, the interrupt will set the thread to running state.
-						CurrentRunningScript.scriptThread.Interrupt();
-					}
-					catch (Exception e1)
-					{
-						MessageBox.Show(e1.ToString());
-					}
-				}
+				// A thread running a wait command is woken by the abort itself: Mono's runtime fails when a
+				// waiting thread is interrupted and aborted at once.
 				if (CurrentRunningScript.scriptThread.ThreadState == System.Threading.ThreadState.Suspended)
 				{
 					// if the thread was suspended waiting for user, let it rip

@@ -122,7 +122,9 @@ namespace CALDEVIA.SEPDriversContainer
 				catch (Exception e)
 				{
 					status = STATUS_FAILED;
-					AppShowCommunicationException(e);
+					// Stop ends a script's thread with an abort, which is no fault of the line.
+					if (!(e is ThreadAbortException))
+						AppShowCommunicationException(e);
 				}
 
 				if (status == STATUS_OK)

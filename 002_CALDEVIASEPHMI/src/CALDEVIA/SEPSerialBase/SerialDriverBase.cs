@@ -59,7 +59,6 @@ namespace CALDEVIA.SEPSerialBase
 		/// an earlier opening never takes bytes meant for the next.
 		/// </summary>
 		private volatile object session;
-		private ModemStatus lastModemStatus = ModemStatus.None;
 
 		[StructLayout(LayoutKind.Sequential)]
 		private struct PollFd
@@ -115,7 +114,6 @@ namespace CALDEVIA.SEPSerialBase
 					throw new CommPortException("Cannot open port " + port + ": " + e.Message, e);
 				}
 				openPortName = port;
-				lastModemStatus = ModemStatus.None;
 				object token = new object();
 				FileStream rs = readStream;
 				SerialPort sp = serialPort;
@@ -203,6 +201,9 @@ namespace CALDEVIA.SEPSerialBase
 				}
 				catch (Exception e)
 				{
+					// A thread aborted mid-write (Stop) is no fault of the port.
+					if (e is ThreadAbortException)
+						throw;
 					throw new CommPortException("Cannot write to port " + openPortName + ": " + e.Message, e);
 				}
 			}
@@ -221,8 +222,6 @@ namespace CALDEVIA.SEPSerialBase
 						break;
 					if (n > 0)
 						OnReceived(buf, n);
-					else if (sp != null)
-						GetModemStatus();
 				}
 			}
 			catch (Exception e)
@@ -241,6 +240,7 @@ namespace CALDEVIA.SEPSerialBase
 				{
 					OnPortClosed();
 					AppShowCommunicationException(new CommPortException("The line on port " + openPortName + " broke: " + e.Message, e));
+					AppOnClose();
 				}
 			}
 		}
@@ -300,8 +300,7 @@ namespace CALDEVIA.SEPSerialBase
 		}
 
 		/// <summary>
-		/// The modem lines of a serial port (none for a pseudo-terminal). A change since the last
-		/// reading is reported to OnStatusChange.
+		/// The modem lines of a serial port (none for a pseudo-terminal).
 		/// </summary>
 		public ModemStatus GetModemStatus()
 		{
@@ -322,19 +321,14 @@ namespace CALDEVIA.SEPSerialBase
 				}
 				catch (Exception)
 				{
-					// Lines the port cannot report keep their last value.
-					status = lastModemStatus;
+					// Lines the port cannot report read as off.
 				}
 			}
-			ModemStatus changed = status ^ lastModemStatus;
-			lastModemStatus = status;
-			if (changed != ModemStatus.None)
-				OnStatusChange(changed, status);
 			return status;
 		}
 
 		/// <summary>
-		/// The lines in changed have changed; status holds all lines now.
+		/// The hook for a change of the modem lines, which AppBase overrides; this driver reports none.
 		/// </summary>
 		protected virtual void OnStatusChange(ModemStatus changed, ModemStatus status)
 		{
