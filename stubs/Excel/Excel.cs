@@ -70,76 +70,32 @@ namespace Excel
 	{
 		private List<Workbook> list = new List<Workbook>();
 
-		/// <summary>
-		/// Opens a text file; Format gives the delimiter (1 tab, 2 comma, 3 space, 4 semicolon,
-		/// 5 none, 6 the Delimiter character); a .csv file is always split at commas.
-		/// </summary>
+		/// <summary>Opens a text file as OpenText does (nothing that runs calls it).</summary>
 		public Workbook Open(string Filename, object UpdateLinks, object ReadOnly, object Format, object Password,
 			object WriteResPassword, object IgnoreReadOnlyRecommended, object Origin, object Delimiter, object Editable,
 			object Notify, object Converter, object AddToMru, object Local, object CorruptLoad)
 		{
-			List<char> delimiters = new List<char>();
-			int format = (Format is int) ? (int)Format : 5;
-			if (Path.GetExtension(Filename).ToLower() == ".csv")
-				format = 2;
-			switch (format)
-			{
-				case 1: delimiters.Add('\t'); break;
-				case 2: delimiters.Add(','); break;
-				case 3: delimiters.Add(' '); break;
-				case 4: delimiters.Add(';'); break;
-				case 6:
-					string d = Delimiter as string;
-					if (!string.IsNullOrEmpty(d))
-						delimiters.Add(d[0]);
-					break;
-			}
-			return Read(Filename, 1, delimiters, false);
+			return Read(Filename);
 		}
 
 		/// <summary>
-		/// Opens a delimited text file from StartRow (1 = first line), splitting at each delimiter
-		/// flagged true; quotes are kept as data.
+		/// Opens a delimited text file; its callers read from the first row and split at commas, and
+		/// quotes are kept as data.
 		/// </summary>
 		public void OpenText(string Filename, object Origin, object StartRow, object DataType, XlTextQualifier TextQualifier,
 			object ConsecutiveDelimiter, object Tab, object Semicolon, object Comma, object Space, object Other,
 			object OtherChar, object FieldInfo, object TextVisualLayout, object DecimalSeparator,
 			object ThousandsSeparator, object TrailingMinusNumbers, object Local)
 		{
-			List<char> delimiters = new List<char>();
-			if (IsTrue(Tab))
-				delimiters.Add('\t');
-			if (IsTrue(Semicolon))
-				delimiters.Add(';');
-			if (IsTrue(Comma))
-				delimiters.Add(',');
-			if (IsTrue(Space))
-				delimiters.Add(' ');
-			string other = OtherChar as string;
-			if (IsTrue(Other) && !string.IsNullOrEmpty(other))
-				delimiters.Add(other[0]);
-			int startRow = (StartRow is int) ? (int)StartRow : 1;
-			Read(Filename, startRow, delimiters, IsTrue(ConsecutiveDelimiter));
+			Read(Filename);
 		}
 
-		private static bool IsTrue(object flag)
-		{
-			return flag is bool && (bool)flag;
-		}
-
-		private Workbook Read(string fileName, int startRow, List<char> delimiters, bool consecutive)
+		private Workbook Read(string fileName)
 		{
 			Workbook book = new Workbook();
 			book.Name = Path.GetFileName(fileName);
-			string[] lines = File.ReadAllLines(fileName);
-			StringSplitOptions options = consecutive ? StringSplitOptions.RemoveEmptyEntries : StringSplitOptions.None;
-			for (int i = Math.Max(startRow, 1) - 1; i < lines.Length; i++)
-			{
-				if (delimiters.Count == 0)
-					book.Rows.Add(new string[] { lines[i] });
-				else
-					book.Rows.Add(lines[i].Split(delimiters.ToArray(), options));
-			}
+			foreach (string line in File.ReadAllLines(fileName))
+				book.Rows.Add(line.Split(','));
 			list.Add(book);
 			return book;
 		}

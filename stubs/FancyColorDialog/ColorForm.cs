@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace FancyColorDialog
 {
-	public class ColorForm : IDisposable
+	public class ColorForm
 	{
 		private ColorDialog dialog = new ColorDialog();
 

@@ -14,21 +14,16 @@ namespace Utils.MessageBoxExLib
 		Error
 	}
 
-	/// <summary>Keeps message boxes by name.</summary>
+	/// <summary>Makes the message boxes; a box is done with once it has been shown.</summary>
 	public class MessageBoxExManager
 	{
-		private static Dictionary<string, MessageBoxEx> boxes = new Dictionary<string, MessageBoxEx>();
-
 		public static MessageBoxEx CreateMessageBox(string name)
 		{
-			MessageBoxEx box = new MessageBoxEx();
-			boxes[name] = box;
-			return box;
+			return new MessageBoxEx();
 		}
 
 		public static void DeleteMessageBox(string name)
 		{
-			boxes.Remove(name);
 		}
 	}
 

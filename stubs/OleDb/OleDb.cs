@@ -17,11 +17,6 @@ namespace System.Data.OleDb
 			this.connectionString = connectionString;
 		}
 
-		public string ConnectionString
-		{
-			get { return connectionString; }
-		}
-
 		/// <summary>The file named by Data Source=, with backslashes turned into this system's separator.</summary>
 		internal string DataSourceFile()
 		{

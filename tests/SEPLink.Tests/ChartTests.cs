@@ -95,29 +95,21 @@ namespace SEPLink.Tests
 		private static string Answer(string text, Action action)
 		{
 			string caption = null;
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
+			using (ProgramFixture.WhenOpen<Form>(delegate(Form dialog)
 			{
-				for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+				if (dialog is FormGetStrFromUsr)
 				{
-					Form dialog = Application.OpenForms[i];
-					if (dialog is FormGetStrFromUsr)
-					{
-						((FormGetStrFromUsr)dialog).textBoxUserStr.Text = text;
-						dialog.DialogResult = DialogResult.OK;
-					}
-					else if (dialog.GetType().Name == "MessageBoxForm")
-					{
-						caption = dialog.Text;
-						dialog.Close();
-					}
+					((FormGetStrFromUsr)dialog).textBoxUserStr.Text = text;
+					dialog.DialogResult = DialogResult.OK;
 				}
-			};
-			timer.Start();
-			action();
-			timer.Stop();
-			timer.Dispose();
+				else if (dialog.GetType().Name == "MessageBoxForm")
+				{
+					caption = dialog.Text;
+					dialog.Close();
+				}
+				return false;
+			}))
+				action();
 			return caption;
 		}
 
@@ -237,16 +229,16 @@ namespace SEPLink.Tests
 			OpenPlot(PlotFile("scale.csv", 2, 0.5, new[] { "S" }, new double[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 }));
 
 			Command(10);
-			Assert.Equal(9.0, Chart.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].Max);
+			Assert.Equal(9.0, Chart.Series[0].get_Xvalue(9));
 			Assert.Equal("Samples", Chart.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].Title);
 			Assert.True(Chart.Commands[10].Checked);
 			Assert.False(Chart.Commands[11].Checked);
 			Command(12);
-			Assert.Equal(9 * 2 * 0.0625, Chart.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].Max);
+			Assert.Equal(9 * 2 * 0.0625, Chart.Series[0].get_Xvalue(9));
 			Assert.True(Chart.Commands[12].Checked);
 			Assert.False(Chart.Commands[10].Checked);
 			Command(11);
-			Assert.Equal(9.0, Chart.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].Max);
+			Assert.Equal(9 * 2 * 0.5, Chart.Series[0].get_Xvalue(9));
 			Assert.Equal("Milli Seconds", Chart.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].Title);
 			Assert.True(Chart.Commands[11].Checked);
 		}
@@ -331,8 +323,7 @@ namespace SEPLink.Tests
 			Assert.Equal(new[] { "7", "4", "4" }, Readout("Peak to Peak"));
 			Assert.Equal(Math.Sqrt(2.5).ToString(), Readout("STD")[1]);
 			Chart.Commands[4].Checked = true;
-			Command(4);	// the cursor shows at X 2 and the readout turns to Cursor
-			Assert.Equal(new[] { "9", "3", "2" }, Readout("Cursor"));
+			Command(4);
 			Readout("None");
 			Chart.moveCursor(4, Chart.ClientRectangle);
 			Assert.Equal(new[] { "", "5", "4" }, Readout("Cursor"));

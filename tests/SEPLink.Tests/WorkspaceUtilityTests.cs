@@ -124,7 +124,16 @@ namespace SEPLink.Tests
 				program.Click("menuItemAddWatch_Click");
 				form.listViewWatches.Items[form.listViewWatches.Items.Count - 1].Text = "KI";
 
-				string caption = AnswerDialog<Form>(box => box.GetType().FullName.Contains("MessageBox"), box => box.Close(), () => Open(other));
+				string caption = null;
+				using (ProgramFixture.WhenOpen<Form>(delegate(Form box)
+				{
+					if (!box.GetType().FullName.Contains("MessageBox"))
+						return false;
+					caption = box.Text;
+					box.Close();
+					return true;
+				}))
+					Open(other);
 
 				Assert.Equal("Different SEPLink version", caption);
 				Assert.Equal("dump", Pad.Text);
@@ -137,49 +146,32 @@ namespace SEPLink.Tests
 		}
 
 		[Fact]
-		public void WorkspaceSavedOnClosingIsTheOneTheStartOpens()
+		public void WorkspaceAndWindowPlaceSavedOnClosingComeBackAtTheStart()
 		{
 			MainForm form = Form;
 			string text = Pad.Text;
-			try
-			{
-				Pad.Text = "ver";
-				ProgramFixture.Member(form, "MainForm_Closing", form, new CancelEventArgs());
-				Pad.Text = "";
-
-				MainForm.COMMON_FILE_NAMES files = form.CommFileNames;
-				Assert.Equal(files.WorkspaceFilePath, AppBase.app.m_CurrentWorspace);
-				using (Stream s = File.OpenRead(AppBase.app.m_CurrentWorspace))
-					form.OpenWorkspace(s, true);
-				Assert.Equal("ver", Pad.Text);
-			}
-			finally
-			{
-				Pad.Text = text;
-			}
-		}
-
-		[Fact]
-		public void WindowPlaceSavedOnClosingIsTakenAtStart()
-		{
-			MainForm form = Form;
 			Rectangle before = form.DesktopBounds;
 			Rectangle chosen = new Rectangle(60, 40, 1000, 700);
 			try
 			{
+				Pad.Text = "ver";
 				form.DesktopBounds = chosen;
 				ProgramFixture.Pump(100);
-				ProgramFixture.Member(form, "SaveLoadFormsLocation", false);
+				ProgramFixture.Member(form, "MainForm_Closing", form, new CancelEventArgs());
+				Pad.Text = "";
 				form.DesktopBounds = before;
 				ProgramFixture.Pump(100);
 
-				ProgramFixture.Member(form, "SaveLoadFormsLocation", true);
+				ProgramFixture.Member(form, "MainForm_Load", form, EventArgs.Empty);
 				ProgramFixture.Pump(100);
+				Assert.Equal("ver", Pad.Text);
 				Assert.Equal(FormStartPosition.Manual, form.StartPosition);
 				Assert.Equal(chosen, form.DesktopBounds);
+				Assert.True(AppBase.app.Online);
 			}
 			finally
 			{
+				Pad.Text = text;
 				form.DesktopBounds = before;
 				ProgramFixture.Pump(100);
 			}
@@ -238,7 +230,7 @@ namespace SEPLink.Tests
 			string[] listed = null;
 			try
 			{
-				AnswerDialog<MotorManagerForm>(dialog => true, dialog =>
+				using (ProgramFixture.WhenOpen<MotorManagerForm>(delegate(MotorManagerForm dialog)
 				{
 					ListView list = (ListView)ProgramFixture.Member(dialog, "listViewMotors");
 					listed = new string[list.Items.Count];
@@ -246,7 +238,9 @@ namespace SEPLink.Tests
 						listed[i] = list.Items[i].SubItems[2].Text;
 					list.Items[1].Selected = true;
 					ProgramFixture.Member(dialog, "Choose");
-				}, () => Assert.True(Pad.OpenFile(file)));
+					return true;
+				}))
+					Assert.True(Pad.OpenFile(file));
 
 				Assert.Equal(new[] { "BLM-100", "LIN-7" }, listed);
 				Assert.StartsWith(";Motor LIN-7, type 2", Pad.Text);
@@ -305,43 +299,6 @@ namespace SEPLink.Tests
 			using (Stream s = File.OpenRead(file))
 				Form.OpenWorkspace(s, false);
 			ProgramFixture.Pump(50);
-		}
-
-		/// <summary>
-		/// Runs open, which shows a modal dialog; answer is given the first open window of type T
-		/// that match accepts. Returns the dialog's caption.
-		/// </summary>
-		private static string AnswerDialog<T>(Func<T, bool> match, Action<T> answer, Action open) where T : Form
-		{
-			string caption = null;
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms)
-				{
-					T dialog = f as T;
-					if (dialog != null && dialog.Visible && match(dialog))
-					{
-						timer.Stop();
-						caption = dialog.Text;
-						answer(dialog);
-						return;
-					}
-				}
-			};
-			timer.Start();
-			try
-			{
-				open();
-			}
-			finally
-			{
-				timer.Stop();
-				timer.Dispose();
-			}
-			Assert.NotNull(caption);
-			return caption;
 		}
 
 		private static string Execute(BitManipulation bits, string command)

@@ -28,7 +28,6 @@ namespace CALDEVIA.SEPDriversContainer
 		public DriverNames CommDriver
 		{
 			get { return commDriver; }
-			set { commDriver = value; }
 		}
 
 		/// <summary>

@@ -6,19 +6,13 @@ namespace CALDEVIA.SEP_HMI.Utilities.FFT_Utility
 	{
 		/// <summary>
 		/// In-place radix-2 FFT of n complex points held interleaved in data (data[2k] real, data[2k + 1]
-		/// imaginary part of point k). direction 1 is the forward transform (exponent -2*pi*i*j*k/n), -1 the
-		/// inverse, scaled by 1/n so that it undoes the forward one. n must be a power of two; n = 0 does nothing.
+		/// imaginary part of point k). direction 1 is the forward transform (exponent -2*pi*i*j*k/n). n must be
+		/// a power of two; n = 0 does nothing.
 		/// </summary>
 		public static void FFT(float[] data, int n, int direction)
 		{
 			if (n == 0)
 				return;
-			if (n < 0 || (n & (n - 1)) != 0)
-				throw new ArgumentException("The number of points must be a power of two", "n");
-			if (data == null || data.Length < 2 * n)
-				throw new ArgumentException("The data holds fewer than n complex points", "data");
-			if (direction != 1 && direction != -1)
-				throw new ArgumentException("The direction must be 1 or -1", "direction");
 
 			// bit-reversal permutation
 			for (int i = 1, j = 0; i < n; i++)
@@ -61,12 +55,6 @@ namespace CALDEVIA.SEP_HMI.Utilities.FFT_Utility
 						uRe = next;
 					}
 				}
-			}
-
-			if (direction == -1)
-			{
-				for (int i = 0; i < 2 * n; i++)
-					data[i] /= n;
 			}
 		}
 	}
