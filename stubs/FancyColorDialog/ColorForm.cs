@@ -1,6 +1,5 @@
 // Stand-in for the FancyColorDialog library, which can't be had here: only the members SEPLink
 // calls. It hands on to the standard colour dialog.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 

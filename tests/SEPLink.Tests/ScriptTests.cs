@@ -37,16 +37,13 @@ namespace SEPLink.Tests
 		}
 
 		/// <summary>
-		/// Puts the text in the pad and presses Run, then waits for the script thread to end,
+		/// Starts the text in the pad, then waits for the script thread to end,
 		/// handing each window that opens meanwhile to the callback once.
 		/// </summary>
 		private void RunInPad(string text, Func<Form, bool> onWindow)
 		{
 			MainForm form = program.Form;
-			form._filler.SelectedIndex = 0;
-			form.CurrentScriptManager = Pad;
-			Pad.Text = text;
-			program.Click("buttonScriptGo_Click");
+			StartInPad(text);
 			List<Form> handled = new List<Form>();
 			DateTime end = DateTime.Now.AddSeconds(20);
 			while (Pad.scriptThread != null && DateTime.Now < end)
@@ -57,6 +54,17 @@ namespace SEPLink.Tests
 						handled.Add(window);
 			}
 			Assert.Null(Pad.scriptThread);
+		}
+
+		/// <summary>
+		/// Puts the text in the pad and presses Run.
+		/// </summary>
+		private void StartInPad(string text)
+		{
+			program.Form._filler.SelectedIndex = 0;
+			program.Form.CurrentScriptManager = Pad;
+			Pad.Text = text;
+			program.Click("buttonScriptGo_Click");
 		}
 
 		private static IEnumerable<Form> EnumerateForms()
@@ -120,10 +128,7 @@ namespace SEPLink.Tests
 		{
 			MainForm form = program.Form;
 			program.Click("Terminal_menuItemClear_Click");
-			form._filler.SelectedIndex = 0;
-			form.CurrentScriptManager = Pad;
-			Pad.Text = "#WAITFOR POS>=100000\n";
-			program.Click("buttonScriptGo_Click");
+			StartInPad("#WAITFOR POS>=100000\n");
 			ProgramFixture.Pump(300);
 			bool waiting = Pad.scriptThread != null;
 			program.Click("buttonScriptStop_Click");
