@@ -137,7 +137,8 @@ namespace SEPLink.Tests
 				using (CommSetForm dialog = new CommSetForm(before))
 				{
 					// Mono's file dialog gets the name and Open, then the message box is read and closed.
-					object files = ProgramFixture.Member(dialog, "openFileDialog1");
+					FileDialog files = (FileDialog)ProgramFixture.Member(dialog, "openFileDialog1");
+					files.InitialDirectory = program.Dir; // not Mono's remembered folder, which may be gone
 					Func<string, Control> part = name => (Control)typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(files);
 					using (ProgramFixture.WhenOpen<Form>(delegate(Form window)
 					{
