@@ -42,9 +42,8 @@ namespace CALDEVIA.SEP_HMI
 
 					GListBoxItem item;
 					Rectangle bounds	= e.Bounds;
-					// With no ImageList set this throws, and the outer catch skips drawing the
-					// item.
-					Size	 imageSize	= _myImageList.ImageSize;
+					// With no ImageList the item is drawn as text only.
+					Size	 imageSize	= (_myImageList == null) ? Size.Empty : _myImageList.ImageSize;
 					try
 					{
 						// Items that are not GListBoxItem fail this cast and fall through to the
@@ -154,14 +153,20 @@ namespace CALDEVIA.SEP_HMI
 					{
 						throw (new Exception("Couldn't open registry key"));
 					}
-					rk.DeleteValue(name);
-					rk.Close();
+					try
+					{
+						rk.DeleteValue(name);
+					}
+					finally
+					{
+						rk.Close();
+					}
 				}
 
 				public static object ReadRegVal(string name, string folder)
 				{
-					// Opened writable even for reading, so the same access rights apply.
-					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder, true);
+					// Opened read-only, so reading needs no write rights.
+					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder);
 					if(rk == null)
 					{
 						throw (new Exception("Couldn't open registry key"));
@@ -175,7 +180,7 @@ namespace CALDEVIA.SEP_HMI
 
 				public static string[] GetValueNames(string folder)
 				{
-					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder, true);
+					RegistryKey rk = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Talbebex\SEPLink\" + folder);
 					if(rk == null)
 					{
 						throw (new Exception("Couldn't open registry key"));
@@ -247,9 +252,8 @@ namespace CALDEVIA.SEP_HMI
 					// lf, matched by position to the input tokens.
 					MatchCollection mf = Regex.Matches(format,"[^% ]+");
 
-					// The loop runs over input tokens, so an input with more tokens than the
-					// format or paramlist has throws an index exception.
-					for(int i=0;i<mc.Count;i++)
+					// Input tokens beyond the format's are ignored.
+					for(int i=0;i<mc.Count && i<mf.Count;i++)
 					{
 						// A format token other than S, d, f or lf leaves paramlist[i] unchanged.
 						if(mf[i].Value == "S")
@@ -289,13 +293,13 @@ namespace CALDEVIA.SEP_HMI
 				/// </summary>
 				public static void sscanf(string input, string format, params object[] paramlist)
 				{
-					// Tokens must start and end at word characters, so format "%d" yields d, but
-					// an input token such as "-5" loses its sign and is matched as "5".
+					// Format tokens must start and end at word characters, so "%d" yields d; input
+					// tokens are taken whole, so "-5" keeps its sign.
 					string sPat = "\\b\\S+\\b";
-					MatchCollection mc = Regex.Matches(input,sPat);
+					MatchCollection mc = Regex.Matches(input,"\\S+");
 					MatchCollection mf = Regex.Matches(format, sPat);
 
-					for(int i=0;i<mc.Count;i++)
+					for(int i=0;i<mc.Count && i<mf.Count;i++)
 					{
 						if(mf[i].Value == "S")
 							paramlist[i] = mc[i].Value;

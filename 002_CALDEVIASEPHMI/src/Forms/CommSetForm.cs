@@ -173,9 +173,11 @@ namespace CALDEVIA.SEP_HMI.Forms
 				{
 					Export();
 				}
-				catch(Exception)
+				catch(Exception err)
 				{
 					// If Export fails, the dialog stays open and nothing is reopened.
+					if(err is FormatException)
+						MessageBox.Show("The baud rate and the timeout must be numbers");
 					return;
 				}
 				
@@ -186,8 +188,12 @@ namespace CALDEVIA.SEP_HMI.Forms
 				}
 				AppBase.frm.SetOfflineMenue(false);
 			}
-			catch
-			{}
+			catch(Exception err)
+			{
+				// A link that fails to close or open keeps the dialog open.
+				MessageBox.Show(err.Message);
+				return;
+			}
 			
 			// save address in toolbar
 			AppBase.frm.toolBarButtonAxis.Text	=	"";
@@ -329,9 +335,10 @@ namespace CALDEVIA.SEP_HMI.Forms
 					
 					Export();
 				}
-				catch(Exception)
+				catch(Exception err)
 				{
-					
+					if(err is FormatException)
+						MessageBox.Show("The baud rate and the timeout must be numbers");
 					return false;
 				}
 				
@@ -1184,9 +1191,11 @@ namespace CALDEVIA.SEP_HMI.Forms
 		{
 			if (openFileDialog1.ShowDialog() == DialogResult.OK)
 			{
-				CDriversContainer.settings = CDriversContainer.ContainerLoadFromXML(openFileDialog1.OpenFile());
-				if (CDriversContainer.settings != null)
+				// A file that fails to parse leaves the current settings in place.
+				CommLineSettings loaded = CDriversContainer.ContainerLoadFromXML(openFileDialog1.OpenFile());
+				if (loaded != null)
 				{
+					CDriversContainer.settings = loaded;
 					Import();
 				}
 				else
@@ -1218,6 +1227,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 				AppBase.frm.ChangeWatchThreadStatus(1);
 				firstBaudrateScan	=	true;
 				foundAxisInScan		=	false;
+				// A stop left from an axis click or an idle Stop Scan must not end this scan.
+				stopScan			=	false;
 				this.ScanForDrives();
 			} 
 		}
@@ -1301,8 +1312,9 @@ namespace CALDEVIA.SEP_HMI.Forms
 
 		private void CommSetForm_Load(object sender, System.EventArgs e)
 		{
-			Import();
+			// The port list is filled first, so Import can select the stored port in it.
 			FillPorts(comboBoxPort);				
+			Import();
 		}
 
 		private void radioButtonCharDelayOn_CheckedChanged(object sender, System.EventArgs e)

@@ -209,14 +209,14 @@ namespace CALDEVIA.SEP_HMI.Forms
 			string[][] script2LinesTokens = new string[script2Lines.Length][];
 
 			// Comment lines (";" or "#" first) and lines without "=" keep a null token row.
-			// "a=b=c" splits into three parts and only "b" counts as the value.
+			// A line splits at its first "=" only, so "a=b=c" has the value "b=c".
 			for(int k=0;k<script1Lines.Length;++k)
 				if( script1Lines[k].IndexOf(";")!= 0 && script1Lines[k].IndexOf("#")!= 0 && script1Lines[k].IndexOf("=")!= -1)
-					script1LinesTokens[k] = script1Lines[k].Split("=".ToCharArray());
+					script1LinesTokens[k] = script1Lines[k].Split("=".ToCharArray(), 2);
 
 			for(int k=0;k<script2Lines.Length;++k)
 				if( script2Lines[k].IndexOf(";")!= 0 && script2Lines[k].IndexOf("#")!= 0 && script2Lines[k].IndexOf("=")!= -1)
-					script2LinesTokens[k] = script2Lines[k].Split("=".ToCharArray());
+					script2LinesTokens[k] = script2Lines[k].Split("=".ToCharArray(), 2);
 
 			// Sized by all script2 lines, which is at least dest.Count, so every dest index fits.
 			// A matched entry is marked -1; the others stay 0.

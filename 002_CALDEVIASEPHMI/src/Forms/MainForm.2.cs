@@ -40,8 +40,10 @@ namespace CALDEVIA.SEP_HMI.Forms
 			
 			
 			// Only the time of day is used, so the span is measured within one day. For example, a
-			// reset at 10:15:00 and a tick at 11:20:05 give 01:05:05.
+			// reset at 10:15:00 and a tick at 11:20:05 give 01:05:05; past midnight a day is added.
 			timeElapsed = new TimeSpan(DateTime.Now.Hour,DateTime.Now.Minute,DateTime.Now.Second) - LastResetTime;
+			if(timeElapsed < TimeSpan.Zero)
+				timeElapsed += TimeSpan.FromDays(1);
 			
 			if(timeElapsed.Hours<NUMBER_OF_FKEYS)
 				elapsedH = "0" + timeElapsed.Hours.ToString();  
@@ -434,20 +436,21 @@ namespace CALDEVIA.SEP_HMI.Forms
 			if(File.Exists(workspaceDir))
 			{
 				// The stream is closed in both catch and finally, so a failed load still releases
-				// the workspace file.
-				Stream File = System.IO.File.Open(workspaceDir, FileMode.Open);
+				// the workspace file; a file that can't be opened is reported the same way.
+				Stream File = null;
 				try
 				{
+					File = System.IO.File.Open(workspaceDir, FileMode.Open);
 					this.OpenWorkspace(File,true);	        			
 				}
 				catch(Exception)
 				{
-					File.Close();
+					if (File != null) File.Close();
 					MessageBox.Show("Exception caught while trying to open your workspace.\n\nThe SEPLInk will open without loading a workspace.","Error loading workspace",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				}
 				finally
 				{
-					File.Close();
+					if (File != null) File.Close();
 				}
 			}
 			
@@ -551,21 +554,22 @@ namespace CALDEVIA.SEP_HMI.Forms
 			{
 				if(File.Exists(this.CommFileNames.MainFormSizeLocationFilePath))
 				{				
-					Stream File = System.IO.File.Open(this.CommFileNames.MainFormSizeLocationFilePath, FileMode.Open);
-					this.StartPosition = FormStartPosition.Manual;
-					this.DesktopBounds = (Rectangle)formatter.Deserialize(File);
-					this.WindowState=(FormWindowState)formatter.Deserialize(File);
+					using(Stream File = System.IO.File.Open(this.CommFileNames.MainFormSizeLocationFilePath, FileMode.Open))
+					{
+						this.StartPosition = FormStartPosition.Manual;
+						this.DesktopBounds = (Rectangle)formatter.Deserialize(File);
+						this.WindowState=(FormWindowState)formatter.Deserialize(File);
 
-					try
-					{
-						FormSEPLinkIE.Profile.DeskTopBounds = (Rectangle)formatter.Deserialize(File);
-						FormSEPLinkIE.Profile.WindowState=(FormWindowState)formatter.Deserialize(File);
-					}
-					catch(Exception)
-					{
-					}
+						try
+						{
+							FormSEPLinkIE.Profile.DeskTopBounds = (Rectangle)formatter.Deserialize(File);
+							FormSEPLinkIE.Profile.WindowState=(FormWindowState)formatter.Deserialize(File);
+						}
+						catch(Exception)
+						{
+						}
 					
-					File.Close();
+					}
 				}
 				// Profile is built from the values in effect after loading. SaveWindowState then
 				// keeps it up to date.
@@ -578,18 +582,19 @@ namespace CALDEVIA.SEP_HMI.Forms
 					FileStream fs = File.Create(this.CommFileNames.MainFormSizeLocationFilePath);
 					fs.Close();
 				}
-				Stream fileStream = System.IO.File.Open(this.CommFileNames.MainFormSizeLocationFilePath, FileMode.Open);
-				formatter.Serialize(fileStream,Profile.DeskTopBounds);
-				formatter.Serialize(fileStream,Profile.WindowState);
-				try
+				using(Stream fileStream = System.IO.File.Open(this.CommFileNames.MainFormSizeLocationFilePath, FileMode.Open))
 				{
-					formatter.Serialize(fileStream,FormSEPLinkIE.Profile.DeskTopBounds);
-					formatter.Serialize(fileStream,FormSEPLinkIE.Profile.WindowState);
+					formatter.Serialize(fileStream,Profile.DeskTopBounds);
+					formatter.Serialize(fileStream,Profile.WindowState);
+					try
+					{
+						formatter.Serialize(fileStream,FormSEPLinkIE.Profile.DeskTopBounds);
+						formatter.Serialize(fileStream,FormSEPLinkIE.Profile.WindowState);
+					}
+					catch(Exception)
+					{
+					}
 				}
-				catch(Exception)
-				{
-				}
-				fileStream.Close();
 			}
 		}//end of private void SaveLoadFormsLocation(bool load)
 		
@@ -601,15 +606,16 @@ namespace CALDEVIA.SEP_HMI.Forms
 			{
 				if(File.Exists(this.CommFileNames.FkeysFilePath))
 				{				
-					Stream File = System.IO.File.Open(this.CommFileNames.FkeysFilePath, FileMode.Open);
-					// The file holds exactly NUMBER_OF_FKEYS records in key order. A shorter file
-					// throws here, and the caller catches it.
-					for(int i=0;i<MainForm.NUMBER_OF_FKEYS;i++)	
+					using(Stream File = System.IO.File.Open(this.CommFileNames.FkeysFilePath, FileMode.Open))
 					{
-						(this.ScriptAssignInfo[i])=(SCRIPT_ASSIGN_INFO)formatter.Deserialize(File);
-						ScriptAssignForm.AssignTooltipTextAndNameToHotkey(i,this.ScriptAssignInfo[i].Tooltip,this.ScriptAssignInfo[i].btnName,this);
+						// The file holds exactly NUMBER_OF_FKEYS records in key order. A shorter file
+						// throws here, and the caller catches it.
+						for(int i=0;i<MainForm.NUMBER_OF_FKEYS;i++)	
+						{
+							(this.ScriptAssignInfo[i])=(SCRIPT_ASSIGN_INFO)formatter.Deserialize(File);
+							ScriptAssignForm.AssignTooltipTextAndNameToHotkey(i,this.ScriptAssignInfo[i].Tooltip,this.ScriptAssignInfo[i].btnName,this);
+						}
 					}
-					File.Close();
 				}
 			}
 			else
@@ -964,16 +970,16 @@ namespace CALDEVIA.SEP_HMI.Forms
 		}//end of private void Terminal_menuItemExcutePrevCommand_Click(object sender, System.EventArgs e)
 		//--------End of toolbars----------//
 		
-		///<summary>Change the communication to sync</summary>
+		///<summary>Change the communication to Async</summary>
 		private void textBoxTerminal_Enter(object sender, System.EventArgs e)
 		{
-			// While async mode is checked, the link switches to sync when the terminal gets focus
-			// and back to async when it loses it.
+			// While async mode is checked, the link is async while the terminal has focus (typed
+			// characters go to the drive) and sync when it loses it, so scripts and watches run.
 			if(this.Terminal_menuItemAsynchronous.Checked)
 				AppBase.app.ToggleSyncAsync(true);				
 		}
 		
-		///<summary>Change the communication to Async</summary>
+		///<summary>Change the communication to sync</summary>
 		private void textBoxTerminal_Leave(object sender, System.EventArgs e)
 		{
 			if(this.Terminal_menuItemAsynchronous.Checked)

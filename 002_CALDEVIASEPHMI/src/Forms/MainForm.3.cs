@@ -106,7 +106,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 				|| (e.KeyValue >= 91 && e.KeyValue <= 96) || e.KeyValue > 122)
 			{
 				
-				if (listBoxIntellisense.Visible)
+				// Shift alone changes no list: it comes before '#' and capital letters.
+				if (listBoxIntellisense.Visible && e.KeyCode != Keys.ShiftKey)
 				{
 					// 13 is the enter key, in which case we'll leave to prevent from writing the enter
 					//9 is the tab
@@ -296,10 +297,9 @@ namespace CALDEVIA.SEP_HMI.Forms
 				}
 				else
 				{
+					// Set before the thread starts, so it stops before the first command.
+					CurrentScriptManager._SuspendedState = ScriptManager.SuspendedState.RunOneCommand;
 					ScriptGo();
-					// Set after the thread has already started, so the first command may run
-					// before single-step mode takes effect.
-					CurrentRunningScript._SuspendedState = ScriptManager.SuspendedState.RunOneCommand;
 				}
 			}
 			catch (Exception e1)
@@ -324,14 +324,13 @@ namespace CALDEVIA.SEP_HMI.Forms
 		}
 
 		/// <summary>
-		/// Starts the current tab, then narrows the run to the selected lines by matching the first
-		/// selected line's text against the script lines. The first line with identical text wins,
+		/// Narrows the run to the selected lines by matching the first selected line's text against
+		/// the script lines, then starts the current tab. The first line with identical text wins,
 		/// so a repeated line picks its earliest occurrence.
 		/// </summary>
 		private void menuItemScriptRunSelection_Click(object sender, System.EventArgs e)
 		{
-			ScriptGo();
-			string selSelection = CurrentRunningScript.SelectedText;
+			string selSelection = CurrentScriptManager.SelectedText;
 			string[] lineArray = selSelection.Split('\n');
 			int adjust = 0; // if we select lines such as if there is no line until the cursor...
 			// A selection ending in a newline splits into a last empty element; dropping it keeps
@@ -339,15 +338,16 @@ namespace CALDEVIA.SEP_HMI.Forms
 			// so end = start + 2.
 			if (lineArray[lineArray.Length - 1] == "") adjust = 1;
 
-			for (int i = 0; i < CurrentRunningScript.Lines.Length; ++i)
+			for (int i = 0; i < CurrentScriptManager.Lines.Length; ++i)
 			{
-				if (lineArray[0] == CurrentRunningScript.Lines[i])
+				if (lineArray[0] == CurrentScriptManager.Lines[i])
 				{
-					CurrentRunningScript._SetLinesToRun.receivedStartLineIndex = i;
-					CurrentRunningScript._SetLinesToRun.receivedEndLineIndex = i + lineArray.Length - adjust;
+					CurrentScriptManager._SetLinesToRun.receivedStartLineIndex = i;
+					CurrentScriptManager._SetLinesToRun.receivedEndLineIndex = i + lineArray.Length - adjust;
 					break;
 				}
 			}
+			ScriptGo();
 		}
 
 		private void menuItemScriptStop_Click(object sender, System.EventArgs e)

@@ -24,7 +24,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             {
                 // Each command taken from the sequence is echoed, sent through AppTransact and
                 // then stored in the terminal history. Any exception stops the rest of the
-                // sequence silently.
+                // sequence and is shown in the terminal.
                 while (GetNextCmd(ref CommandSequence, ref s))
                 {
                     textBoxTerminal.AppendText(s + "\r");
@@ -33,7 +33,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                     textBoxTerminal.cmdBuf.Add(s);
                 }
             }
-            catch { }
+            catch (Exception e) { textBoxTerminal.ShowException(e); }
         }
 
         private void OpenPlot()
@@ -685,18 +685,22 @@ namespace CALDEVIA.SEP_HMI.Forms
 
             CalcAverage(seriesIdx, out avg);
             double sum = 0;
+            int relevant = 0;
             for (int j = 0; j < numOfValues; j++)
             {
                 double yValue = axChartFX1.Series[seriesIdx].get_Yvalue(j);
+                if (yValue == ChartManager.CHART_HIDDEN)
+                    continue;
+                relevant++;
 
                 sum += Math.Pow((yValue - avg), 2.0);
             }
 
             double sqrtOfSum = Math.Sqrt(sum);
             // Sample standard deviation: square root of the summed squared deviations divided by
-            // the square root of (n - 1); e.g. values 1, 2, 3 give sum 2 and result 1. Unlike the
-            // other statistics, every value is used here, including ChartManager.CHART_HIDDEN entries.
-            val = sqrtOfSum / Math.Sqrt(((double)(numOfValues - 1)));
+            // the square root of (n - 1); e.g. values 1, 2, 3 give sum 2 and result 1. As in the
+            // other statistics, ChartManager.CHART_HIDDEN entries are left out, and not counted in n.
+            val = sqrtOfSum / Math.Sqrt(((double)(relevant - 1)));
         }
 
         private void CalcPeakToPeak(short seriesIdx, out double val)
@@ -723,8 +727,8 @@ namespace CALDEVIA.SEP_HMI.Forms
         private void CalcAverage(short seriesIdx, out double val)
         {
             val = 0;
-            short nonRelevant = 0;
-            for (short i = 0; i < axChartFX1.NValues; i++)
+            int nonRelevant = 0;
+            for (int i = 0; i < axChartFX1.NValues; i++)
             {
                 if (ChartManager.CHART_HIDDEN != axChartFX1.Series[seriesIdx].get_Yvalue(i))
                 {
@@ -760,7 +764,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             else if (minimum == MIN) // minimum
             {
                 val = 10000000;
-                for (short i = 0; i < axChartFX1.NValues; i++)
+                for (int i = 0; i < axChartFX1.NValues; i++)
                 {
                     if (axChartFX1.Series[seriesIdx].get_Yvalue(i) < val && axChartFX1.Series[seriesIdx].get_Yvalue(i) != ChartManager.CHART_HIDDEN)
                     {
@@ -796,8 +800,8 @@ namespace CALDEVIA.SEP_HMI.Forms
                     // series' colour; this depends on the lists holding the series in chart order
                     // as FillItems adds them. Drawing errors are ignored.
                     Color c = ColorTranslator.FromWin32((int)axChartFX1.Series[(short)e.Index].Color);
-                    Brush b = new SolidBrush(c);
-                    e.Graphics.DrawString(text, f, b, e.Bounds);
+                    using (Brush b = new SolidBrush(c))
+                        e.Graphics.DrawString(text, f, b, e.Bounds);
                 }
                 catch { }
             }

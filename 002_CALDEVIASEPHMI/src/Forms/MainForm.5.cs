@@ -62,6 +62,25 @@ namespace CALDEVIA.SEP_HMI.Forms
             }
         }
 
+        /// <summary>
+        /// The workspace and the files kept beside the exe hold only these types; the formatter
+        /// refuses any other type a file names, so opening a file builds no other objects.
+        /// </summary>
+        private class WorkspaceBinder : SerializationBinder
+        {
+            private static readonly Type[] Allowed = { typeof(string), typeof(int), typeof(bool), typeof(double),
+                typeof(Color), typeof(Rectangle), typeof(FormWindowState), typeof(CfxGallery),
+                typeof(CHARTS_DATA), typeof(ScriptManager), typeof(SCRIPT_ASSIGN_INFO) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                foreach (Type type in Allowed)
+                    if (type.FullName == typeName && type.Assembly.GetName().Name == new System.Reflection.AssemblyName(assemblyName).Name)
+                        return type;
+                throw new SerializationException("A workspace does not hold the type " + typeName);
+            }
+        }
+
         #endregion Data Structures
 
         #region Variables
@@ -130,50 +149,52 @@ namespace CALDEVIA.SEP_HMI.Forms
 
 		private void SaveWorkspace(string FileName,bool SaveWorkspaceWindows)
 		{
-            Stream s = File.Open(FileName, FileMode.Create);
-			//save data
-			formatter.Serialize(s, SEPLinkVersion);
-
-			formatter.Serialize(s, NUMBER_OF_SCRIPTS);
-
-            for (int i = 1; i < NUMBER_OF_SCRIPTS; i++)
-                formatter.Serialize(s,
-                    (this._filler.TabPages[i]).Title);
-
-			//store scripts text
-			for (int j=0;j< NUMBER_OF_SCRIPTS;j++)
-				formatter.Serialize(s,(ScriptManager) scriptManagerList[j]);
-			//store watch text
-            try
+            // Closed even when a value fails to serialize, so the file is not left locked.
+            using (Stream s = File.Open(FileName, FileMode.Create))
             {
-                // what a sloppy code - to remove watchlist...
-                formatter.Serialize(s, listViewWatches.Items.Count);
+				//save data
+				formatter.Serialize(s, SEPLinkVersion);
 
-                for (int i = 0; i < listViewWatches.Items.Count; i++)
-                    formatter.Serialize(s, listViewWatches.Items[i].SubItems[0].Text);
+				formatter.Serialize(s, NUMBER_OF_SCRIPTS);
 
-                for (int i = 0; i < listViewWatches.Items.Count; i++)
-                    formatter.Serialize(s, listViewWatches.Items[i].Checked);
+                for (int i = 1; i < NUMBER_OF_SCRIPTS; i++)
+                    formatter.Serialize(s,
+                        (this._filler.TabPages[i]).Title);
 
-                for (int i = 0; i < listViewWatches.Items.Count; i++)
+				//store scripts text
+				for (int j=0;j< NUMBER_OF_SCRIPTS;j++)
+					formatter.Serialize(s,(ScriptManager) scriptManagerList[j]);
+				//store watch text
+                try
                 {
-                    if (WatchMngr._WatchMaskList.getMask(i)._StrMaskValue == null)
-                        WatchMngr._WatchMaskList.setStrVal(i, "");
+                    // what a sloppy code - to remove watchlist...
+                    formatter.Serialize(s, listViewWatches.Items.Count);
 
-                    formatter.Serialize(s, WatchMngr._WatchMaskList.getMask(i)._StrMaskValue);
+                    for (int i = 0; i < listViewWatches.Items.Count; i++)
+                        formatter.Serialize(s, listViewWatches.Items[i].SubItems[0].Text);
+
+                    for (int i = 0; i < listViewWatches.Items.Count; i++)
+                        formatter.Serialize(s, listViewWatches.Items[i].Checked);
+
+                    for (int i = 0; i < listViewWatches.Items.Count; i++)
+                    {
+                        if (WatchMngr._WatchMaskList.getMask(i)._StrMaskValue == null)
+                            WatchMngr._WatchMaskList.setStrVal(i, "");
+
+                        formatter.Serialize(s, WatchMngr._WatchMaskList.getMask(i)._StrMaskValue);
+                    }
                 }
-            }
-            catch (Exception err) { MessageBox.Show(err.ToString()); };
+                catch (Exception err) { MessageBox.Show(err.ToString()); };
 			
-			formatter.Serialize(s,axChartFX1.RGB2DBk);
-			formatter.Serialize(s,axChartFX1.Gallery); 
-			formatter.Serialize(s,axChartFX1.TimeScale);
-			formatter.Serialize(s,axChartFX1.ChartsData);
-            formatter.Serialize(s, Terminal_menuItemAsynchronous.Checked);
-            formatter.Serialize(s, AppBase.app.ScriptBackgroundColor);
-            formatter.Serialize(s, AppBase.app.ScriptTextColor);
+				formatter.Serialize(s,axChartFX1.RGB2DBk);
+				formatter.Serialize(s,axChartFX1.Gallery); 
+				formatter.Serialize(s,axChartFX1.TimeScale);
+				formatter.Serialize(s,axChartFX1.ChartsData);
+                formatter.Serialize(s, Terminal_menuItemAsynchronous.Checked);
+                formatter.Serialize(s, AppBase.app.ScriptBackgroundColor);
+                formatter.Serialize(s, AppBase.app.ScriptTextColor);
 
-            s.Close();
+            }
 
             string axisBuff = toolBarButtonAxis.Text;
 
@@ -192,16 +213,17 @@ namespace CALDEVIA.SEP_HMI.Forms
 			if (openFileDialogWorkspace.ShowDialog() == DialogResult.Cancel)
 					return;
 
-			Stream s = File.Open(openFileDialogWorkspace.FileName, FileMode.Open);
+			Stream s = null;
             
 			try  
 			{
+                s = File.Open(openFileDialogWorkspace.FileName, FileMode.Open);
                 OpenWorkspace(s, false);
                 AppBase.app.m_CurrentWorspace = openFileDialogWorkspace.FileName;
 			}
             catch (Exception)
             {
-                s.Close();
+                if (s != null) s.Close();
 
                 MessageBox.Show("Exception caught while trying to open your workspace.\n\n" +
                         "The SEPLInk will open without loading a workspace.",
@@ -211,7 +233,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             }
             finally
             {
-                s.Close();
+                if (s != null) s.Close();
             }
         }
 
@@ -684,6 +706,12 @@ namespace CALDEVIA.SEP_HMI.Forms
         
 			private void buttonOk_Click(object sender, System.EventArgs e)
 			{
+                // With No Mask the text is only kept, so it need not be a number.
+                if( radioButtonNoMask.Checked )
+                {
+                    DialogResult = DialogResult.OK;
+                    return;
+                }
                 try
                 {
                     if( t.Text.IndexOf('h') == 0 || t.Text.IndexOf('H') == 0 )				

@@ -54,6 +54,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 			// The workspace saved on closing is the one opened at the next start.
 			AppBase.app.m_CurrentWorspace = CommFileNames.WorkspaceFilePath;
 			formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			formatter.Binder = new WorkspaceBinder();
 			scriptManagerList = new ArrayList();
 			CreateNewScript(NUMBER_OF_SCRIPTS++);
 			CurrentScriptManager = (CALDEVIA.SEP_HMI.WindowsClasses.ScriptManager)scriptManagerList[0];

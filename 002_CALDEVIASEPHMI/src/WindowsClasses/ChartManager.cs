@@ -326,26 +326,29 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 
 			double diff;
 			int sample;
-			for(sample = 0; sample < NValues; sample++)
+			for(sample = 0; sample < NValues - 1; sample++)
 			{
-				// At the last sample this reads index NValues, one past the data. That value is
-				// overwritten with CHART_HIDDEN just after the loop.
+				// The last sample has no next one; it is set to CHART_HIDDEN just after the loop.
 				diff = (Series[ChosenSerie].get_Yvalue(sample + 1) - Series[ChosenSerie].get_Yvalue(sample))/ interval;
 				// X restarts at 0 with the same step, regardless of the chosen series' first X
 				// value.
 				Series[(short)(NSeries - 1)].set_Xvalue(sample, sample * interval);
 				Series[(short)(NSeries - 1)].set_Yvalue(sample, diff);
 			}
-			Series[(short)(NSeries - 1)].set_Yvalue(sample - 1, CHART_HIDDEN);
+			Series[(short)(NSeries - 1)].set_Xvalue(sample, sample * interval);
+			Series[(short)(NSeries - 1)].set_Yvalue(sample, CHART_HIDDEN);
 
 			Series[(short)(NSeries - 1)].Legend = "Derivitive of " + Series[ChosenSerie].Legend;
 			SetDefaultCollors(NSeries);
 			adjustScreen();
+			CloseData(CfxCod.cfxSeries);
+			CloseData(CfxCod.cfxSeriesLegend);
 		}
 
 		/// <summary>
-		/// Doubles the series count. Each new series gets one point per original series, with the
-		/// legend built from the chosen series and the last compared series.
+		/// Doubles the series count. Each new series gets one point per original series: the mean
+		/// of the sample-by-sample products of the chosen series and that series, at X = its index.
+		/// The legend is built from the chosen series and the last compared series.
 		/// </summary>
 		public void Correlation()
 		{
@@ -362,24 +365,19 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 					double correlationSum = 0;
 					for(cmpSample = 0; cmpSample < NValues; cmpSample++)
 					{
-						for(int sample = 0; sample < NValues; sample++)
-						{
-							// O(NValues² · NSeries) per result series. The sum equals (Σ chosen) ·
-							// (Σ compared), because the two indices are independent.
-							correlationSum += Series[ChosenSerie].get_Yvalue(cmpSample) * Series[(short)cmpSeries].get_Yvalue(sample);
-						}
+						correlationSum += Series[ChosenSerie].get_Yvalue(cmpSample) * Series[(short)cmpSeries].get_Yvalue(cmpSample);
 					}
 			
-					// cmpSample equals NValues here, so the X value is read one past the last
-					// sample.
-					Series[(short)resSeries].set_Xvalue(cmpSeries, Series[(short)cmpSeries].get_Yvalue(cmpSample));
+					Series[(short)resSeries].set_Xvalue(cmpSeries, cmpSeries);
 					Series[(short)resSeries].set_Yvalue(cmpSeries, correlationSum / NValues);
 				}
-				Series[(short)resSeries].Legend = "Correlation of " + Series[ChosenSerie].Legend + " " + Series[(short)cmpSeries].Legend;
+				Series[(short)resSeries].Legend = "Correlation of " + Series[ChosenSerie].Legend + " " + Series[(short)(cmpSeries - 1)].Legend;
 			}
 
 			SetDefaultCollors(NSeries);
 			adjustScreen();
+			CloseData(CfxCod.cfxSeries);
+			CloseData(CfxCod.cfxSeriesLegend);
 		}
 
 		#endregion chart calibraion features
@@ -807,7 +805,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 			}
 		
 			// minVal/maxVal start at ±1e6, so values outside that range never update them.
-			if(minVal <= Axis[CfxAxisIndex.cfxYAxis].Min || maxVal <= Axis[CfxAxisIndex.cfxYAxis].Max)
+			if(minVal <= Axis[CfxAxisIndex.cfxYAxis].Min || maxVal >= Axis[CfxAxisIndex.cfxYAxis].Max)
 				adjustScreen();
 			
 			///////////////////
@@ -850,7 +848,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 				Series[i].Visible = true;
 			}
 			
-			if(minVal <= Axis[CfxAxisIndex.cfxYAxis].Min || maxVal <= Axis[CfxAxisIndex.cfxYAxis].Max)
+			if(minVal <= Axis[CfxAxisIndex.cfxYAxis].Min || maxVal >= Axis[CfxAxisIndex.cfxYAxis].Max)
 				adjustScreen();
 	
 			SetDefaultCollors(NSeries);
@@ -859,8 +857,8 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 		}
 
 		/// <summary>
-		/// Series 0–8 get fixed colors. The rest get random values from 0–254, from a new Random
-		/// per series, so series created in quick succession can share a seed and color.
+		/// Series 0–8 get fixed colors. The rest get random values from 0–254, from one Random
+		/// for all of them, so each gets its own color.
 		/// </summary>
 		void SetDefaultCollors(int nSeries)
 		{
@@ -869,6 +867,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 			int R			= partition;
 			int G			= partition;
 			int B			= partition;
+			Random rand		= new Random();
 			
 			for(short i=0; i < nSeries; i++)
 			{
@@ -883,7 +882,6 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 				else if(i == 8)  Series[i].Color = (uint)Color.FromArgb(0, 0, 0, 0).ToArgb();
 				else
 				{
-					Random rand = new Random();
 					R= rand.Next(255, 1000) % 255;
 					G= rand.Next(255, 1000) % 255;
 					B= rand.Next(255, 1000) % 255;
@@ -977,10 +975,8 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 			int temp_idx					= RecordedData.IndexOf("\r", 0);
 			string End_At					= RecordedData.Substring(0, temp_idx + 1);
 		
-			// TrimStart takes a set of characters, not a prefix. Leading characters are stripped
-			// while they appear anywhere in the header line, so the removal can run into the next
-			// line when it starts with one of those characters.
-			RecordedData					= RecordedData.TrimStart(End_At.ToCharArray()); 
+			// The header line is removed with its '\r'; the next line is kept whole.
+			RecordedData					= RecordedData.Substring(End_At.Length); 
 		
 			//Find the indexes to remove from record string
 			temp_idx						= RecordedData.IndexOf(",", 0);
@@ -990,9 +986,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
 			// The text before the first comma is the sample count, in base 10. It throws when the
 			// text is not a number.
 			num_SamplesRecorded				= System.Convert.ToInt32(End_At, 10); 	
-			// Same character-set trim. The digits of the count are stripped, and if the gap starts
-			// with any of those digits they are stripped too. For "100,10" the trim by "100" also
-			// eats the leading "1" and "0" of the gap.
+			// A character-set trim: it strips the count's digits and stops at the ',' after them.
 			RecordedData					= RecordedData.TrimStart(End_At.ToCharArray()); 
 			End_At							= ",";
 			RecordedData					= RecordedData.TrimStart(End_At.ToCharArray()); 

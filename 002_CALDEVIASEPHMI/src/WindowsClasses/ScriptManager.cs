@@ -199,11 +199,14 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             while (verRes != "")
             {
                 this.Text += ";";
-                // Each pass takes the text up to and including the next '\r' as one line.
+                // Each pass takes the text up to and including the next '\r' (or the rest, when the
+                // last line has none) as one line, and removes exactly that line from the reply.
                 int index = verRes.IndexOf('\r');
+                if (index == -1)
+                    index = verRes.Length - 1;
                 string curVerLine = verRes.Substring(0, index + 1);
                 this.Text += curVerLine;
-                verRes = verRes.TrimStart(curVerLine.ToCharArray());
+                verRes = verRes.Substring(curVerLine.Length);
             }
 
             // A blank line separates the version comments from the dump output.
@@ -581,7 +584,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         private bool FormatLine(string line, ref string ErrMsg)
         {
             // trimming the line from untyped spaces and comma signs
-            line.Trim();
+            line = line.Trim();
 
             // an empty line needs no action
             if (line == "") return true;
@@ -1678,7 +1681,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         /// </summary>
         /// <param name="info">The serialization info.</param>
         /// <param name="context">The destination context of the serialization.</param>
-        protected ScriptManager(SerializationInfo info, StreamingContext context)
+        protected ScriptManager(SerializationInfo info, StreamingContext context) : this()
         {
             // Run state is set to idle defaults because no thread survives deserialization.
             this.GoToSleep = false;

@@ -392,14 +392,15 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             // Assumes a three-character prompt at the start of the last line; the three characters
             // are kept and the rest of the line is cut.
             int ass = Text.Length;
-            int newLen = Lines[Lines.Length - 1].Length;
+            int newLen = (Lines.Length == 0) ? 0 : Lines[Lines.Length - 1].Length;
 
-            // If the last line is shorter than three characters the length goes negative and
-            // Select throws.
+            // A last line shorter than three characters (an empty terminal, or the empty line
+            // after the offline message) holds nothing to cut.
+            if (newLen < 3)
+                return;
             base.Select(ass - newLen + 3, newLen - 3);
-            // Cut removes the selection through the clipboard, so the clipboard's old contents are
-            // replaced.
-            base.Cut();
+            // The selection is removed without the clipboard, so the user's clipboard is kept.
+            base.SelectedText = "";
         }
 
         // serializable interface
@@ -417,7 +418,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         /// The keys read here must match those written in GetObjectData; a missing key throws on
         /// load.
         /// </summary>
-        protected TerminalManager(SerializationInfo info, StreamingContext context)
+        protected TerminalManager(SerializationInfo info, StreamingContext context) : this()
         {
             this.Enabled = info.GetBoolean("Enabled");
             this.BackColor = (Color)info.GetValue("BackColor", BackColor.GetType());
@@ -695,7 +696,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                         // old values are cleared so they are not shown as current.
                         Thread.Sleep(10);
                         if (AppBase.frm.listViewWatches.Items[i].SubItems[1].Text != "")
-                            AppBase.frm.listViewWatches.Items[i].SubItems[1].Text = "";
+                            ShowValue(i, "");
                         continue;
                     }
 
@@ -714,9 +715,8 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                     if (AppBase.frm.listViewWatches.Items[i].Checked
                         && AppBase.frm.listViewWatches.Items[i].Text != "")
                     {
-                        // The list view is updated from the worker thread, not through Invoke.
-                        AppBase.frm.listViewWatches.Items[i].
-                            SubItems[1].Text = UpdateVar(AppBase.frm.listViewWatches.Items[i].Text, i);
+                        // The list view is updated on the UI thread.
+                        ShowValue(i, UpdateVar(AppBase.frm.listViewWatches.Items[i].Text, i));
                         
                         // Each polled variable adds 300 ms, so one pass over n checked rows takes
                         // at least n×300 ms.
@@ -725,7 +725,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                     else
                     {
                         if (AppBase.frm.listViewWatches.Items[i].SubItems[1].Text != "")
-                            AppBase.frm.listViewWatches.Items[i].SubItems[1].Text = "";
+                            ShowValue(i, "");
                         Thread.Sleep(10);
                     }
                 }
@@ -736,7 +736,22 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             }
             catch
             {
+                // A pass that keeps failing must not spin the thread at full speed.
+                Thread.Sleep(10);
             }
+        }
+
+        /// <summary>
+        /// Sets a watch row's value on the UI thread. From the poll thread BeginInvoke does not
+        /// wait, so that thread never blocks on a UI thread that is waiting for it to pause.
+        /// </summary>
+        private void ShowValue(int row, string value)
+        {
+            if (AppBase.frm.listViewWatches.InvokeRequired)
+                AppBase.frm.listViewWatches.BeginInvoke((MethodInvoker)delegate { ShowValue(row, value); });
+            // A row removed before the UI thread gets to it is skipped.
+            else if (row < AppBase.frm.listViewWatches.Items.Count)
+                AppBase.frm.listViewWatches.Items[row].SubItems[1].Text = value;
         }
 
         //Send to slave

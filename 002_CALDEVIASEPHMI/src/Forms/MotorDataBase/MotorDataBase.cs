@@ -73,8 +73,7 @@ namespace CALDEVIA.SEP_HMI.Forms.MotorDataBase
         /// </summary>
         internal MotorType3[] MT3 = new MotorType3[0xffff/*65535*/];
         /// <summary>
-        /// Never reset, so calling translate_MLDataBase_To_OLEDB twice on the same instance counts
-        /// the second file's records on top of the first.
+        /// Reset for each file read, so only that file's records are counted.
         /// </summary>
         private int NumberOfMotors = 0;
 
@@ -151,13 +150,12 @@ namespace CALDEVIA.SEP_HMI.Forms.MotorDataBase
         private void RetrieveData(string FilePath)
         {
             byte[] buffer = new byte[256];
-            // Each record is a fixed 256 bytes; the loop advances FilePosition by 256 per record,
-            // whatever Read returned, so a trailing partial record still counts as a motor and is
-            // parsed from stale buffer bytes left by the previous record.
+            // Each record is a fixed 256 bytes; a trailing partial record is not read.
             FileStream fs = File.OpenRead(FilePath);
             int i = 0;
             long FilePosition = 0;
-            while (fs.Length - FilePosition > 0)
+            NumberOfMotors = 0;
+            while (fs.Length - FilePosition >= 256)
             {
                 fs.Read(buffer, 0, 256);
                 FilePosition += 256;
@@ -165,8 +163,8 @@ namespace CALDEVIA.SEP_HMI.Forms.MotorDataBase
 
                 //Name [25]
                 ConvertByteArray_To_String(true, buffer, ref MT3[i].Name, 0, 25, true);
-                //Desc [75]
-                ConvertByteArray_To_String(true, buffer, ref MT3[i].Desc, 25, 75, true);
+                //Desc [50]
+                ConvertByteArray_To_String(true, buffer, ref MT3[i].Desc, 25, 50, true);
                 //Motor Type [2]
                 ConvertByteArray_To_Int(true, buffer, ref MT3[i].MotorType, 75);
                 //MIPEAK [2] 10mA

@@ -87,10 +87,10 @@ namespace CALDEVIA.SEP_HMI.Utilities.MapManager
 			while((NextLine=_OpenMapFileStream.ReadLine()) != null)
 			{
 				// Matches are checked for a space on each side, so a name that only appears inside
-				// a longer symbol is passed over and the scan continues.
+				// a longer symbol, or at the very start or end of the line, is passed over.
 				int index=NextLine.IndexOf(var_name);
-				if(index>-1 && NextLine[index-1]==' ' &&
-					NextLine[index+var_name.Length]==' ' )
+				if(index>0 && NextLine[index-1]==' ' &&
+					index+var_name.Length<NextLine.Length && NextLine[index+var_name.Length]==' ' )
 				{
 					// The address is taken from three characters past the last space on the line;
 					// those skipped characters are not part of the returned hex value.
@@ -120,8 +120,9 @@ namespace CALDEVIA.SEP_HMI.Utilities.MapManager
 			while((NextLine=_OpenMapFileStream.ReadLine()) != null)
 			{
 				int index=NextLine.IndexOf(var_name);
-				if( index>-1 && NextLine[index-1]==' ' &&
-					NextLine[index+var_name.Length-1]==NextLine[NextLine.Length-1])
+				// The name must end the line, so a longer symbol that starts with it is passed over.
+				if( index>0 && NextLine[index-1]==' ' &&
+					index+var_name.Length==NextLine.Length)
 				{
 					// Here the address is the first space-delimited field of the matching line.
 					string var_address = NextLine.Substring(0, NextLine.IndexOf(' '));
@@ -151,8 +152,9 @@ namespace CALDEVIA.SEP_HMI.Utilities.MapManager
 			while((NextLine=_OpenMapFileStream.ReadLine()) != null)
 			{
 				int index=NextLine.IndexOf(var_name);
-				if( index>-1 && NextLine[index-1]==' ' &&
-					NextLine[index+var_name.Length-1]==NextLine[NextLine.Length-1])
+				// The name must end the line, so a longer symbol that starts with it is passed over.
+				if( index>0 && NextLine[index-1]==' ' &&
+					index+var_name.Length==NextLine.Length)
 				{
 					string var_address = NextLine.Substring(0, NextLine.IndexOf(' '));
 
@@ -227,8 +229,9 @@ namespace CALDEVIA.SEP_HMI.Utilities.MapManager
 				//symbol file path. no \\ before the file name
 				_OpenMapFilePath=Path.GetTempPath()+
 					_MapFilePath.Substring(FilenameIndex+1, _MapFilePath.Length-FilenameIndex-1);
-				// Any copy failure is swallowed, leaving the previous copy in use.
+				// Any copy failure is swallowed, leaving the previous copy in use until a copy succeeds.
 				File.Copy(_MapFilePath, _OpenMapFilePath, true);
+				FileLastModified=File.GetLastWriteTime(_MapFilePath);
 			}
 			catch
 			{
@@ -239,9 +242,10 @@ namespace CALDEVIA.SEP_HMI.Utilities.MapManager
 		{
 			try
 			{
+				// The time is taken only once the copy is made (ReplaceOpenMapFile), so a copy that
+				// fails is tried again at the next lookup.
 				if(FileLastModified<File.GetLastWriteTime(_MapFilePath))
 				{
-					FileLastModified=File.GetLastWriteTime(_MapFilePath);
 					return true;
 				}
 				else
