@@ -29,8 +29,7 @@ Commands (keywords and parameter names are case-insensitive; numbers decimal unl
                   "NC-->" until a present axis is selected. At start the first --axes axis is
                   selected.
   (empty), " "    no reply lines.
-  ver             "SEP drive stand-in", "Version 1.0 axis N" (no line starts with a character of
-                  the line before: the Dump caller trims lines by character set).
+  ver             "SEP drive stand-in", "Software version 1.0 axis N".
   dump            "NAME=VALUE" for each stored parameter (TARGET SPEED KP KI MODE), replayable.
   NAME=VALUE      set; VALUE decimal or hXXXX/HXXXX hex. No reply lines. Unknown name ->
                   "ERR: unknown parameter"; VEL, CURRENT, STATUS -> "ERR: read-only parameter";
@@ -146,7 +145,7 @@ class Drive:
 		w = words[0].upper()
 		try:
 			if w == "VER" and len(words) == 1:
-				return ["SEP drive stand-in", "Version 1.0 axis %d" % ax.n]
+				return ["SEP drive stand-in", "Software version 1.0 axis %d" % ax.n]
 			if w == "DUMP" and len(words) == 1:
 				return ["%s=%d" % (k, ax.p[k]) for k in STORED]
 			if w == "SAVE" and len(words) == 1:

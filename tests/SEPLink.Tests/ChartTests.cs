@@ -193,6 +193,12 @@ namespace SEPLink.Tests
 			Assert.Equal(19 * 2 * 0.0625, Chart.Series[1].get_Xvalue(19));
 			Assert.True(Chart.Commands[12].Checked);
 
+			// A header line with digits in it takes none of the sample count's.
+			string saved = File.ReadAllText(path);
+			File.WriteAllText(path, "Recorded 2026-12-14" + saved.Substring(saved.IndexOf('\r')));
+			OpenPlot(path);
+			Assert.Equal(pos, Values(0));
+
 			// A file that is not a plot is refused and leaves the chart as it was.
 			string notPlot = Path.Combine(program.Dir, "list.csv");
 			File.WriteAllText(notPlot, "Shopping list\r\nmilk,2\r\nbread,1\r\n");
@@ -253,6 +259,18 @@ namespace SEPLink.Tests
 			Assert.Equal(new[] { "RAMP", "Derivitive of RAMP" }, Legends());
 			Assert.Equal(new[] { 1.5, 1.5, 1.5, 1.5, ChartManager.CHART_HIDDEN }, Values(1));
 			Assert.Equal(2, Combo("comboBoxVar1").Items.Count);
+		}
+
+		[Fact]
+		public void CorrelationIsTheMeanOfTheSampleBySampleProducts()
+		{
+			OpenPlot(PlotFile("pair.csv", 2, 0.5, new[] { "U", "V" }, new double[] { 1, 2, 3 }, new double[] { 1, 1, 1 }));
+			Chart.ChosenSerie = 0;
+			Chart.Correlation();
+			Assert.Equal(new[] { 14.0 / 3, 2.0 }, new[] { Chart.Series[2].get_Yvalue(0), Chart.Series[2].get_Yvalue(1) });
+			Assert.Equal(new[] { 0.0, 1.0 }, new[] { Chart.Series[2].get_Xvalue(0), Chart.Series[2].get_Xvalue(1) });
+			Assert.Equal("Correlation of U V", Chart.Series[2].Legend);
+			Command(9);
 		}
 
 		[Fact]
@@ -321,7 +339,8 @@ namespace SEPLink.Tests
 			Assert.Equal(new[] { "2", "1", "4" }, Readout("Min"));
 			Assert.Equal(new[] { "9", "5", "4" }, Readout("Max"));
 			Assert.Equal(new[] { "7", "4", "4" }, Readout("Peak to Peak"));
-			Assert.Equal(Math.Sqrt(2.5).ToString(), Readout("STD")[1]);
+			string[] std = Readout("STD");
+			Assert.Equal(new[] { Math.Sqrt(13).ToString(), Math.Sqrt(2.5).ToString() }, new[] { std[0], std[1] });
 			Chart.Commands[4].Checked = true;
 			Command(4);
 			Readout("None");

@@ -66,18 +66,32 @@ namespace SEPLink.Tests
 			string directory = Environment.CurrentDirectory;
 			// The dialog lists the ports COM0..COM98 found in the working folder.
 			Environment.CurrentDirectory = program.Dir;
+			// The stored port is shown, not the first one in the list.
+			string other = Path.Combine(program.Dir, "COM3");
+			File.WriteAllText(other, "");
+			CDriversContainer.settings.port = "COM7";
 			try
 			{
 				string port = null;
+				bool scanned = false;
 				using (ProgramFixture.WhenOpen<CommSetForm>(delegate(CommSetForm dialog)
 				{
 					port = ((ComboBox)ProgramFixture.Member(dialog, "comboBoxPort")).Text;
+					// A Stop Scan while no scan runs does not end the next scan before it finds axis 0.
+					((TextBox)ProgramFixture.Member(dialog, "txtSerialTimeOut")).Text = "120";
+					ProgramFixture.Member(dialog, "buttonStopScan_Click", dialog, EventArgs.Empty);
+					ProgramFixture.Member(dialog, "buttonScan_Click", dialog, EventArgs.Empty);
+					ProgramFixture.Pump(1000);
+					scanned = ((Button)ProgramFixture.Member(dialog, "buttonAxis0")).BackColor == System.Drawing.Color.Yellow;
+					ProgramFixture.Member(dialog, "buttonStopScan_Click", dialog, EventArgs.Empty);
+					ProgramFixture.Pump(300);
 					ProgramFixture.Member(dialog, "buttonAxis_Click", ProgramFixture.Member(dialog, "buttonAxis1"), EventArgs.Empty);
 					return true;
 				}))
 					program.Click("menuItemSettings_Click");
 
 				Assert.Equal("COM7", port);
+				Assert.True(scanned);
 				Assert.True(AppBase.app.Online);
 				Assert.Equal("Axis 1", Form.toolBarButtonAxis.Text);
 				Assert.Equal("Baudrate: 9600", Form._statusBar.Panels[2].Text);
@@ -87,6 +101,7 @@ namespace SEPLink.Tests
 			}
 			finally
 			{
+				File.Delete(other);
 				Reconnect(directory);
 			}
 		}
@@ -156,6 +171,8 @@ namespace SEPLink.Tests
 					}))
 						ProgramFixture.Member(dialog, "menuItem3_Click", dialog, EventArgs.Empty);
 				}
+				// The settings in use are kept.
+				Assert.Same(before, CDriversContainer.settings);
 			}
 			finally
 			{
@@ -269,6 +286,11 @@ namespace SEPLink.Tests
 		[Fact]
 		public void HistoryRecallsCommandsAndF12SendsThePrevious()
 		{
+			// Up on an empty terminal has no prompt to keep: it only brings the command back.
+			Enter("KI");
+			Form.textBoxTerminal.Clear();
+			Key(Keys.Up);
+			Assert.Equal("KI", LastLine);
 			program.Click("Terminal_menuItemClear_Click");
 			Enter("KP");
 			Enter("SPEED");
@@ -382,6 +404,31 @@ namespace SEPLink.Tests
 						program.Click("menuItemSetWatchMask_Click");
 					ProgramFixture.Member(watches, "Update", true);
 					Assert.Equal("H5", list.Items[0].SubItems[1].Text);
+
+					// No Mask with the mask text left empty is taken by OK.
+					bool taken = false;
+					using (ProgramFixture.WhenOpen<Form>(delegate(Form box)
+					{
+						if (box.GetType().Name != "MessageBoxForm")
+							return false;
+						box.Close();
+						return true;
+					}))
+					using (ProgramFixture.WhenOpen<Form>(delegate(Form dialog)
+					{
+						if (dialog.GetType().Name != "frmChooseMask")
+							return false;
+						((RadioButton)ProgramFixture.Member(dialog, "radioButtonNoMask")).Checked = true;
+						((TextBox)ProgramFixture.Member(dialog, "t")).Text = "";
+						ProgramFixture.Member(dialog, "buttonOk_Click", dialog, EventArgs.Empty);
+						taken = dialog.DialogResult == DialogResult.OK;
+						dialog.DialogResult = DialogResult.OK;
+						return true;
+					}))
+						program.Click("menuItemSetWatchMask_Click");
+					ProgramFixture.Member(watches, "Update", true);
+					Assert.True(taken);
+					Assert.Equal("H00A5", list.Items[0].SubItems[1].Text);
 				}
 				finally
 				{

@@ -97,6 +97,22 @@ namespace SEPLink.Tests
 		}
 
 		[Fact]
+		public void RunSelectionRunsOnlyTheSelectedLine()
+		{
+			Pad.Text = "KI=51\nKI=52\nKI=53";
+			Pad.Select(6, 6);	// "KI=52" and its line end
+			program.Form.CurrentScriptManager = Pad;
+			program.Click("menuItemScriptRunSelection_Click");
+			DateTime end = DateTime.Now.AddSeconds(20);
+			while (Pad.scriptThread != null && DateTime.Now < end)
+				ProgramFixture.Pump(20);
+			string ki = AppBase.app.AppTransact("KI", true, true).Trim();
+			AppBase.app.AppTransact("KI=50", true, true);
+			Pad.Clear();
+			Assert.Equal("52", ki);
+		}
+
+		[Fact]
 		public void FailingLinesShowTheErrorDialogYesGoesOnAndNoStopsTheRun()
 		{
 			File.Delete(Path.Combine(UserDir, "script.dat"));
@@ -146,6 +162,8 @@ namespace SEPLink.Tests
 			MainForm form = program.Form;
 			form._filler.SelectedIndex = 0;
 			program.Click("buttonScriptDump_Click");
+			// Each version line is kept whole, though the second starts with a letter of the first.
+			Assert.Equal(new[] { ";SEP drive stand-in", ";Software version 1.0 axis 0" }, new[] { Pad.Lines[1], Pad.Lines[2] });
 			program.Click("menuItemAddTab_Click");
 			AppBase.app.AppTransact("KP=1300", true, true);
 			program.Click("buttonScriptDump_Click");
@@ -222,7 +240,9 @@ namespace SEPLink.Tests
 			ProgramFixture.Member(form, "scriptManager_KeyDown", Pad, new KeyEventArgs(Keys.D3 | Keys.Shift));
 			Pad.SelectedText = "#";
 			bool opened = list.Visible;
-			foreach (char c in "wa")
+			// Shift before a capital letter leaves the list open.
+			ProgramFixture.Member(form, "scriptManager_KeyDown", Pad, new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
+			foreach (char c in "Wa")
 			{
 				ProgramFixture.Member(form, "scriptManager_KeyDown", Pad, new KeyEventArgs((Keys)char.ToUpper(c)));
 				Pad.SelectedText = c.ToString();

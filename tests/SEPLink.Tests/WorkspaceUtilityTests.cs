@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using CALDEVIA.SEP_HMI.Forms;
 using CALDEVIA.SEP_HMI.Forms.MotorDataBase;
@@ -138,6 +140,13 @@ namespace SEPLink.Tests
 				Assert.Equal("Different SEPLink version", caption);
 				Assert.Equal("dump", Pad.Text);
 				Assert.Equal("KI", form.listViewWatches.Items[form.listViewWatches.Items.Count - 1].Text);
+
+				// A file naming a type that no workspace holds is refused before any of it is built.
+				string foreign = Path.Combine(program.Dir, "foreign.slw");
+				using (Stream s = File.Create(foreign))
+					new BinaryFormatter().Serialize(s, new System.Collections.ArrayList());
+				using (Stream s = File.OpenRead(foreign))
+					Assert.Throws<SerializationException>(() => ((BinaryFormatter)ProgramFixture.Member(form, "formatter")).Deserialize(s));
 			}
 			finally
 			{
