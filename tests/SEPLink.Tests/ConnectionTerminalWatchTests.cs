@@ -357,6 +357,35 @@ namespace SEPLink.Tests
 			Assert.False(AppBase.app.AsyncCommunication);
 		}
 
+		/// <summary>
+		/// Set Mask with the choice and text given, then OK; true when OK took them. An error box,
+		/// if OK shows one, is closed, and so is the dialog.
+		/// </summary>
+		private bool SetMask(string choice, string text)
+		{
+			bool taken = false;
+			using (ProgramFixture.WhenOpen<Form>(delegate(Form box)
+			{
+				if (box.GetType().Name != "MessageBoxForm")
+					return false;
+				box.Close();
+				return true;
+			}))
+			using (ProgramFixture.WhenOpen<Form>(delegate(Form dialog)
+			{
+				if (dialog.GetType().Name != "frmChooseMask")
+					return false;
+				((RadioButton)ProgramFixture.Member(dialog, choice)).Checked = true;
+				((TextBox)ProgramFixture.Member(dialog, "t")).Text = text;
+				ProgramFixture.Member(dialog, "buttonOk_Click", dialog, EventArgs.Empty);
+				taken = dialog.DialogResult == DialogResult.OK;
+				dialog.DialogResult = DialogResult.OK;
+				return true;
+			}))
+				program.Click("menuItemSetWatchMask_Click");
+			return taken;
+		}
+
 		[Fact]
 		public void WatchShowsItsValueInEachFormatAndMasked()
 		{
@@ -392,42 +421,13 @@ namespace SEPLink.Tests
 
 					// Set Mask acts on the row the mouse went down on.
 					ProgramFixture.Member(Form, "listViewWatches_MouseDown", list, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-					using (ProgramFixture.WhenOpen<Form>(delegate(Form dialog)
-					{
-						if (dialog.GetType().Name != "frmChooseMask")
-							return false;
-						((RadioButton)ProgramFixture.Member(dialog, "radioButtonSetMask")).Checked = true;
-						((TextBox)ProgramFixture.Member(dialog, "t")).Text = "hF";
-						ProgramFixture.Member(dialog, "buttonOk_Click", dialog, EventArgs.Empty);
-						return true;
-					}))
-						program.Click("menuItemSetWatchMask_Click");
+					Assert.True(SetMask("radioButtonSetMask", "hF"));
 					ProgramFixture.Member(watches, "Update", true);
 					Assert.Equal("H5", list.Items[0].SubItems[1].Text);
 
 					// No Mask with the mask text left empty is taken by OK.
-					bool taken = false;
-					using (ProgramFixture.WhenOpen<Form>(delegate(Form box)
-					{
-						if (box.GetType().Name != "MessageBoxForm")
-							return false;
-						box.Close();
-						return true;
-					}))
-					using (ProgramFixture.WhenOpen<Form>(delegate(Form dialog)
-					{
-						if (dialog.GetType().Name != "frmChooseMask")
-							return false;
-						((RadioButton)ProgramFixture.Member(dialog, "radioButtonNoMask")).Checked = true;
-						((TextBox)ProgramFixture.Member(dialog, "t")).Text = "";
-						ProgramFixture.Member(dialog, "buttonOk_Click", dialog, EventArgs.Empty);
-						taken = dialog.DialogResult == DialogResult.OK;
-						dialog.DialogResult = DialogResult.OK;
-						return true;
-					}))
-						program.Click("menuItemSetWatchMask_Click");
+					Assert.True(SetMask("radioButtonNoMask", ""));
 					ProgramFixture.Member(watches, "Update", true);
-					Assert.True(taken);
 					Assert.Equal("H00A5", list.Items[0].SubItems[1].Text);
 				}
 				finally
