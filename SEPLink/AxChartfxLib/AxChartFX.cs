@@ -2413,12 +2413,11 @@ namespace AxChartfxLib {
             object[] paramsArray = new object[] {
                     vDataProvider,
                     System.Reflection.Missing.Value};
-            object[] temp = paramsArray;
             System.Type targetType = typeof(ChartfxLib.IChartFX);
             // Looks the method up by name only. This works as long as IChartFX declares a single
             // GetExternalData; adding an overload there would make the lookup ambiguous.
             MethodInfo method = targetType.GetMethod("GetExternalData");
-            method.Invoke(ocx, temp);
+            method.Invoke(ocx, paramsArray);
         }
         
         /// <summary>
@@ -2484,13 +2483,11 @@ namespace AxChartfxLib {
             object[] paramsArray = new object[] {
                     nType,
                     System.Reflection.Missing.Value};
-            object[] temp = paramsArray;
             System.Type targetType = typeof(ChartfxLib.IChartFX);
             MethodInfo method = targetType.GetMethod("Import");
             // Invoke returns the COM result boxed, so the cast throws if the control returns
             // something other than an int.
-            int returnValue = ((int)(method.Invoke(ocx, temp)));
-            return returnValue;
+            return ((int)(method.Invoke(ocx, paramsArray)));
         }
         
         public virtual int Import(ChartfxLib.CfxExport nType, object vData) {
@@ -2510,11 +2507,9 @@ namespace AxChartfxLib {
             object[] paramsArray = new object[] {
                     nType,
                     System.Reflection.Missing.Value};
-            object[] temp = paramsArray;
             System.Type targetType = typeof(ChartfxLib.IChartFX);
             MethodInfo method = targetType.GetMethod("Export");
-            int returnValue = ((int)(method.Invoke(ocx, temp)));
-            return returnValue;
+            return ((int)(method.Invoke(ocx, paramsArray)));
         }
         
         public virtual int Export(ChartfxLib.CfxExport nType, object vData) {
@@ -2544,11 +2539,9 @@ namespace AxChartfxLib {
             object[] paramsArray = new object[] {
                     index,
                     System.Reflection.Missing.Value};
-            object[] temp = paramsArray;
             System.Type targetType = typeof(ChartfxLib.IChartFX);
             MethodInfo method = targetType.GetMethod("PaintInfo");
-            object returnValue = method.Invoke(ocx, temp);
-            return returnValue;
+            return method.Invoke(ocx, paramsArray);
         }
         
         public virtual object PaintInfo(ChartfxLib.CfxPaintInfo index, object vData) {
