@@ -1694,17 +1694,17 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             this._SetLinesToRun = new SetLinesToRun();
 
             // The keys must match the names written in GetObjectData.
-            this.Enabled = (bool)info.GetBoolean("Enabled");
+            this.Enabled = info.GetBoolean("Enabled");
 
             this.BackColor = (Color)info.GetValue("BackColor", this.BackColor.GetType());
 
             this.ForeColor = (Color)info.GetValue("ForeColor", this.ForeColor.GetType());
 
-            this.Text = (string)info.GetString("Text");
+            this.Text = info.GetString("Text");
 
-            this.Left = (int)info.GetInt32("Left");
+            this.Left = info.GetInt32("Left");
 
-            this.Top = (int)info.GetInt32("Top");
+            this.Top = info.GetInt32("Top");
         }
         #endregion
     }

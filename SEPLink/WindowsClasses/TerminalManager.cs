@@ -57,15 +57,15 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             byte c = (byte)e.KeyChar;		//get the char from the KeyPressEvent
 
             // CTRL is pressed
-            if (!((CommLine)AppBase.app).AsyncCommunication && ModifierKeys == Keys.Control)
+            if (!AppBase.app.AsyncCommunication && ModifierKeys == Keys.Control)
                 return;
 
             // BACKSPACE is pressed
-            if (!((CommLine)AppBase.app).AsyncCommunication && e.KeyChar == '\b')
+            if (!AppBase.app.AsyncCommunication && e.KeyChar == '\b')
                 return;
 
             // BACKSPACE is pressed  - AsyncCommunication only
-            if (((CommLine)AppBase.app).AsyncCommunication && e.KeyChar == '\b')
+            if (AppBase.app.AsyncCommunication && e.KeyChar == '\b')
             {
                 // Send BS to the terminal -- for those terminals that support editing 
                 AppBase.app.ContainerSend(c);
@@ -110,7 +110,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             }
 			
             // ASYNCHRONOUS COMM PORT
-            if(((CommLine)AppBase.app).AsyncCommunication)
+            if(AppBase.app.AsyncCommunication)
             {
                 // In async mode every key, Enter included, is sent as it is typed, and the
                 // controller's echo is what appears on screen.
@@ -131,7 +131,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                 //get result from the SlaveController.
                 /////////////////////////////////////
 				
-                if (((SerialDriverBase)AppBase.app).Online || AppBase.app.CommDriver == CDriversContainer.DriverNames.NetUser)
+                if (AppBase.app.Online || AppBase.app.CommDriver == CDriversContainer.DriverNames.NetUser)
                 {
                     if (result != "")
                     {					//if 'result' is not empty
@@ -353,7 +353,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             // input instead of being added to it.
             clearLastLine();
 
-            if(((CommLine)AppBase.app).AsyncCommunication)
+            if(AppBase.app.AsyncCommunication)
             {
                 // In async mode the recalled command is sent character by character and shown
                 // through the controller's echo, not appended locally.
@@ -373,7 +373,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         public void PrevCmd()
         {
             clearLastLine();
-            if(((CommLine)AppBase.app).AsyncCommunication)
+            if(AppBase.app.AsyncCommunication)
             {
             char[] chars = cmdBuf.GetPrev().ToCharArray();
             for(int i=0; i < chars.Length; i++)
@@ -690,7 +690,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                 for (int i = 0; i < AppBase.frm.NUM_WATCHES; i++)
                 {
                     //if disconnected from the soft demo board
-                    if (!((SerialDriverBase)AppBase.app).Online)
+                    if (!AppBase.app.Online)
                     {
                         // Short sleep while offline so the loop does not spin at full speed, and
                         // old values are cleared so they are not shown as current.
