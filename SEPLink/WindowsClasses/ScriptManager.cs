@@ -589,13 +589,13 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             // an empty line needs no action
             if (line == "") return true;
 
-            // if we have a regular comma sign - removing the comments
-            int comma_index = line.IndexOf(';');
+            // if we have a ';' sign - removing the comments
+            int sign_index = line.IndexOf(';');
             // A line starting with ';' is a full comment and is counted as success.
-            if (comma_index == 0) return true;
+            if (sign_index == 0) return true;
             // Text from the first ';' onward is a trailing comment and is never sent.
-            if (comma_index != -1)
-                line = line.Remove(comma_index, line.Length - comma_index);
+            if (sign_index != -1)
+                line = line.Remove(sign_index, line.Length - sign_index);
 
             // trimming the line from untyped spaces and the comment
             line = line.Trim();
@@ -650,10 +650,10 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             }
 
             // if the line has a "#" sign - need to interpret...
-            comma_index = line.IndexOf('#');
+            sign_index = line.IndexOf('#');
             // Only a '#' in the first column marks a local command. A '#' elsewhere in the line
             // goes to the device as it is.
-            if (comma_index == 0)
+            if (sign_index == 0)
                 return InterpretLine(line, ref ErrMsg);
 
             // else - transacting the command to the dsp

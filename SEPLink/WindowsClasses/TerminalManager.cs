@@ -391,14 +391,14 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         {
             // Assumes a three-character prompt at the start of the last line; the three characters
             // are kept and the rest of the line is cut.
-            int ass = Text.Length;
+            int textLength = Text.Length;
             int newLen = (Lines.Length == 0) ? 0 : Lines[Lines.Length - 1].Length;
 
             // A last line shorter than three characters (an empty terminal, or the empty line
             // after the offline message) holds nothing to cut.
             if (newLen < 3)
                 return;
-            base.Select(ass - newLen + 3, newLen - 3);
+            base.Select(textLength - newLen + 3, newLen - 3);
             // The selection is removed without the clipboard, so the user's clipboard is kept.
             base.SelectedText = "";
         }
@@ -799,10 +799,10 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         {
             // Replies may end in CR; it must be removed before Convert parses the text.
             valueToFormat = valueToFormat.TrimEnd('\r');
-            string returnedName = valueToFormat;
+            string formattedValue = valueToFormat;
             try
             {
-                // On a parse failure or an unset format entry the catch keeps returnedName, so the
+                // On a parse failure or an unset format entry the catch keeps formattedValue, so the
                 // trimmed raw reply is shown unchanged.
                 switch ((WATCH_FORMAT)WatchFormat[i])
                 {
@@ -813,15 +813,15 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                             valueToFormat = valueToFormat.Remove(0, 1);
                             int intValue = Convert.ToInt32(valueToFormat, 16);
                             // H1A becomes 26 and then "11010", shown as "B11010".
-                            returnedName = DecimalToBase(intValue, 2);
+                            formattedValue = DecimalToBase(intValue, 2);
                         }
                         else
                         {
                             int intValue = Convert.ToInt32(valueToFormat, 10);
-                            returnedName = DecimalToBase(intValue, 2);
+                            formattedValue = DecimalToBase(intValue, 2);
                         }
 
-                        returnedName = "B" + returnedName;
+                        formattedValue = "B" + formattedValue;
                         break;
                     case WATCH_FORMAT.Decimal:	//convert 'valueToFormat' into decimal string
                         if (valueToFormat.IndexOf('h') == 0 || valueToFormat.IndexOf('H') == 0)
@@ -829,39 +829,39 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                             //remove the "H"
                             valueToFormat = valueToFormat.Remove(0, 1);
                             int intValue = Convert.ToInt32(valueToFormat, 16);
-                            returnedName = intValue.ToString();
+                            formattedValue = intValue.ToString();
                         }
                         else
                         {
                             // A reply without an H prefix is taken as decimal.
                             int intValue = Convert.ToInt32(valueToFormat);
-                            returnedName = intValue.ToString();
+                            formattedValue = intValue.ToString();
                         }
 
-                        returnedName = "D" + returnedName;
+                        formattedValue = "D" + formattedValue;
                         break;
                     case WATCH_FORMAT.Hexadecimal:	//convert 'valueToFormat' into hexadecimal string
                         if (valueToFormat.IndexOf('h') == 0 || valueToFormat.IndexOf('H') == 0)
                         {
-                            returnedName = valueToFormat;
+                            formattedValue = valueToFormat;
                         }
                         else
                         {
                             int intValue = Convert.ToInt32(valueToFormat, 10);
                             // 26 becomes "H1a"; the hex digits are lowercase while the prefix is
                             // uppercase.
-                            returnedName = "H" + intValue.ToString("x");
+                            formattedValue = "H" + intValue.ToString("x");
                         }
 
                         break;
                     case WATCH_FORMAT.Default:	//do not format...
-                        returnedName = valueToFormat;
+                        formattedValue = valueToFormat;
                         break;
                 }
             }
             catch
             { }
-            return returnedName;
+            return formattedValue;
         }
 
         /// <summary>
@@ -1005,26 +1005,26 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             internal void setUse(int index, bool UseMask)
             {
                 // Unboxing gives a copy; it is changed and then put back at the same index.
-                _WATCHMASK tmptmpwatchmask = (_WATCHMASK)MaskList[index];
-                tmptmpwatchmask._UseMask = UseMask;
+                _WATCHMASK watchMask = (_WATCHMASK)MaskList[index];
+                watchMask._UseMask = UseMask;
                 MaskList.RemoveAt(index);
-                MaskList.Insert(index, tmptmpwatchmask);
+                MaskList.Insert(index, watchMask);
             }
 
             internal void setVal(int index, int MaskValue)
             {
-                _WATCHMASK tmptmpwatchmask = (_WATCHMASK)MaskList[index];
-                tmptmpwatchmask._MaskValue = MaskValue;
+                _WATCHMASK watchMask = (_WATCHMASK)MaskList[index];
+                watchMask._MaskValue = MaskValue;
                 MaskList.RemoveAt(index);
-                MaskList.Insert(index, tmptmpwatchmask);
+                MaskList.Insert(index, watchMask);
             }
 
             internal void setStrVal(int index, string StrMaskValue)
             {
-                _WATCHMASK tmptmpwatchmask = (_WATCHMASK)MaskList[index];
-                tmptmpwatchmask._StrMaskValue = StrMaskValue;
+                _WATCHMASK watchMask = (_WATCHMASK)MaskList[index];
+                watchMask._StrMaskValue = StrMaskValue;
                 MaskList.RemoveAt(index);
-                MaskList.Insert(index, tmptmpwatchmask);
+                MaskList.Insert(index, watchMask);
             }
 
             internal int GetNumOfMasks()
