@@ -57,15 +57,15 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             byte c = (byte)e.KeyChar;		//get the char from the KeyPressEvent
 
             // CTRL is pressed
-            if (!((CommLine)AppBase.app).AsyncCommunication && ModifierKeys == Keys.Control)
+            if (!AppBase.app.AsyncCommunication && ModifierKeys == Keys.Control)
                 return;
 
             // BACKSPACE is pressed
-            if (!((CommLine)AppBase.app).AsyncCommunication && e.KeyChar == '\b')
+            if (!AppBase.app.AsyncCommunication && e.KeyChar == '\b')
                 return;
 
             // BACKSPACE is pressed  - AsyncCommunication only
-            if (((CommLine)AppBase.app).AsyncCommunication && e.KeyChar == '\b')
+            if (AppBase.app.AsyncCommunication && e.KeyChar == '\b')
             {
                 // Send BS to the terminal -- for those terminals that support editing 
                 AppBase.app.ContainerSend(c);
@@ -110,7 +110,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             }
 			
             // ASYNCHRONOUS COMM PORT
-            if(((CommLine)AppBase.app).AsyncCommunication)
+            if(AppBase.app.AsyncCommunication)
             {
                 // In async mode every key, Enter included, is sent as it is typed, and the
                 // controller's echo is what appears on screen.
@@ -131,7 +131,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                 //get result from the SlaveController.
                 /////////////////////////////////////
 				
-                if (((SerialDriverBase)AppBase.app).Online || AppBase.app.CommDriver == CDriversContainer.DriverNames.NetUser)
+                if (AppBase.app.Online || AppBase.app.CommDriver == CDriversContainer.DriverNames.NetUser)
                 {
                     if (result != "")
                     {					//if 'result' is not empty
@@ -353,7 +353,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             // input instead of being added to it.
             clearLastLine();
 
-            if(((CommLine)AppBase.app).AsyncCommunication)
+            if(AppBase.app.AsyncCommunication)
             {
                 // In async mode the recalled command is sent character by character and shown
                 // through the controller's echo, not appended locally.
@@ -373,7 +373,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         public void PrevCmd()
         {
             clearLastLine();
-            if(((CommLine)AppBase.app).AsyncCommunication)
+            if(AppBase.app.AsyncCommunication)
             {
             char[] chars = cmdBuf.GetPrev().ToCharArray();
             for(int i=0; i < chars.Length; i++)
@@ -391,14 +391,14 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         {
             // Assumes a three-character prompt at the start of the last line; the three characters
             // are kept and the rest of the line is cut.
-            int ass = Text.Length;
+            int textLength = Text.Length;
             int newLen = (Lines.Length == 0) ? 0 : Lines[Lines.Length - 1].Length;
 
             // A last line shorter than three characters (an empty terminal, or the empty line
             // after the offline message) holds nothing to cut.
             if (newLen < 3)
                 return;
-            base.Select(ass - newLen + 3, newLen - 3);
+            base.Select(textLength - newLen + 3, newLen - 3);
             // The selection is removed without the clipboard, so the user's clipboard is kept.
             base.SelectedText = "";
         }
@@ -690,7 +690,7 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                 for (int i = 0; i < AppBase.frm.NUM_WATCHES; i++)
                 {
                     //if disconnected from the soft demo board
-                    if (!((SerialDriverBase)AppBase.app).Online)
+                    if (!AppBase.app.Online)
                     {
                         // Short sleep while offline so the loop does not spin at full speed, and
                         // old values are cleared so they are not shown as current.
@@ -799,10 +799,10 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         {
             // Replies may end in CR; it must be removed before Convert parses the text.
             valueToFormat = valueToFormat.TrimEnd('\r');
-            string returnedName = valueToFormat;
+            string formattedValue = valueToFormat;
             try
             {
-                // On a parse failure or an unset format entry the catch keeps returnedName, so the
+                // On a parse failure or an unset format entry the catch keeps formattedValue, so the
                 // trimmed raw reply is shown unchanged.
                 switch ((WATCH_FORMAT)WatchFormat[i])
                 {
@@ -813,15 +813,15 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                             valueToFormat = valueToFormat.Remove(0, 1);
                             int intValue = Convert.ToInt32(valueToFormat, 16);
                             // H1A becomes 26 and then "11010", shown as "B11010".
-                            returnedName = DecimalToBase(intValue, 2);
+                            formattedValue = DecimalToBase(intValue, 2);
                         }
                         else
                         {
                             int intValue = Convert.ToInt32(valueToFormat, 10);
-                            returnedName = DecimalToBase(intValue, 2);
+                            formattedValue = DecimalToBase(intValue, 2);
                         }
 
-                        returnedName = "B" + returnedName;
+                        formattedValue = "B" + formattedValue;
                         break;
                     case WATCH_FORMAT.Decimal:	//convert 'valueToFormat' into decimal string
                         if (valueToFormat.IndexOf('h') == 0 || valueToFormat.IndexOf('H') == 0)
@@ -829,39 +829,39 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
                             //remove the "H"
                             valueToFormat = valueToFormat.Remove(0, 1);
                             int intValue = Convert.ToInt32(valueToFormat, 16);
-                            returnedName = intValue.ToString();
+                            formattedValue = intValue.ToString();
                         }
                         else
                         {
                             // A reply without an H prefix is taken as decimal.
                             int intValue = Convert.ToInt32(valueToFormat);
-                            returnedName = intValue.ToString();
+                            formattedValue = intValue.ToString();
                         }
 
-                        returnedName = "D" + returnedName;
+                        formattedValue = "D" + formattedValue;
                         break;
                     case WATCH_FORMAT.Hexadecimal:	//convert 'valueToFormat' into hexadecimal string
                         if (valueToFormat.IndexOf('h') == 0 || valueToFormat.IndexOf('H') == 0)
                         {
-                            returnedName = valueToFormat;
+                            formattedValue = valueToFormat;
                         }
                         else
                         {
                             int intValue = Convert.ToInt32(valueToFormat, 10);
                             // 26 becomes "H1a"; the hex digits are lowercase while the prefix is
                             // uppercase.
-                            returnedName = "H" + intValue.ToString("x");
+                            formattedValue = "H" + intValue.ToString("x");
                         }
 
                         break;
                     case WATCH_FORMAT.Default:	//do not format...
-                        returnedName = valueToFormat;
+                        formattedValue = valueToFormat;
                         break;
                 }
             }
             catch
             { }
-            return returnedName;
+            return formattedValue;
         }
 
         /// <summary>
@@ -1005,26 +1005,26 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
             internal void setUse(int index, bool UseMask)
             {
                 // Unboxing gives a copy; it is changed and then put back at the same index.
-                _WATCHMASK tmptmpwatchmask = (_WATCHMASK)MaskList[index];
-                tmptmpwatchmask._UseMask = UseMask;
+                _WATCHMASK watchMask = (_WATCHMASK)MaskList[index];
+                watchMask._UseMask = UseMask;
                 MaskList.RemoveAt(index);
-                MaskList.Insert(index, tmptmpwatchmask);
+                MaskList.Insert(index, watchMask);
             }
 
             internal void setVal(int index, int MaskValue)
             {
-                _WATCHMASK tmptmpwatchmask = (_WATCHMASK)MaskList[index];
-                tmptmpwatchmask._MaskValue = MaskValue;
+                _WATCHMASK watchMask = (_WATCHMASK)MaskList[index];
+                watchMask._MaskValue = MaskValue;
                 MaskList.RemoveAt(index);
-                MaskList.Insert(index, tmptmpwatchmask);
+                MaskList.Insert(index, watchMask);
             }
 
             internal void setStrVal(int index, string StrMaskValue)
             {
-                _WATCHMASK tmptmpwatchmask = (_WATCHMASK)MaskList[index];
-                tmptmpwatchmask._StrMaskValue = StrMaskValue;
+                _WATCHMASK watchMask = (_WATCHMASK)MaskList[index];
+                watchMask._StrMaskValue = StrMaskValue;
                 MaskList.RemoveAt(index);
-                MaskList.Insert(index, tmptmpwatchmask);
+                MaskList.Insert(index, watchMask);
             }
 
             internal int GetNumOfMasks()
