@@ -227,7 +227,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 			object[] addresses = new object[16];
 			HelperFuncs.sscanf(BitMask.Replace(',',' '), format, ref addresses);
 			short newVal = 0;
-			// The chosen bits (1-based, as in WriteByte) keep their value; the others read 0.
+			// The chosen bits (1-based, as in WriteBit) keep their value; the others read 0.
 			for(int j=0; addresses[j] != null; j++)
 				newVal = (short)(newVal | (intVal & (1 << (System.Convert.ToByte(addresses[j]) - 1))));
 			ResponseString = newVal.ToString();
@@ -252,7 +252,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 			// Bit numbers and values pair up by position. The loop stops at the first unfilled
 			// value slot, so extra bit numbers are ignored.
 			for(int i=0; valueList[i] != null; i++)
-				WriteByte(ref intVal, System.Convert.ToByte(addressList[i]) , System.Convert.ToByte(valueList[i]));
+				WriteBit(ref intVal, System.Convert.ToByte(addressList[i]) , System.Convert.ToByte(valueList[i]));
 			// A short converts to two's complement hex with no prefix, so -1 gives "ffff". The
 			// caller adds the "h".
 			output = System.Convert.ToString(intVal, 16);
@@ -262,19 +262,19 @@ namespace CALDEVIA.SEP_HMI.Forms
 		/// Bit numbers are 1-based: bit 1 is mask 0x0001, and bit 16 is 0x8000, which is negative
 		/// as a short. Any val other than 1 clears the bit.
 		/// </summary>
-		private void WriteByte(ref short CurrentVal, byte address, byte val)
+		private void WriteBit(ref short CurrentVal, byte bitNumber, byte val)
 		{
 			if (val == 1)
 			{	// set bit
 				byte bit = 1;
-				short BitVal = (short)(bit << (address-1));
+				short BitVal = (short)(bit << (bitNumber-1));
 				CurrentVal = (short)(CurrentVal | BitVal);
 			
 			} // end if (val == 1)
 			else
 			{	// reset bit
 				byte bit = 1;
-				short BitVal = (short)(bit << (address-1));
+				short BitVal = (short)(bit << (bitNumber-1));
 
 				// XOR runs only when the bit is set, so clearing an already clear bit leaves it
 				// clear. For example, 0x0005 with bit 3 and val 0 uses mask 0x0004 and gives
@@ -284,7 +284,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 					CurrentVal = (short)(CurrentVal ^ BitVal);
 				}
 			} // end else
-		} // end private void WriteByte(ref short CurrentVal, byte address, byte val)
+		} // end private void WriteBit(ref short CurrentVal, byte bitNumber, byte val)
 
 		private void FormatCommand(string str, object[] paramlist)
 		{
