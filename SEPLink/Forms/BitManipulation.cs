@@ -224,16 +224,16 @@ namespace CALDEVIA.SEP_HMI.Forms
 			string format = "";
 			for(int i = 0; i < 16; i++)
 				format = format + "%d";
-			object[] addresses = new object[16];
-			HelperFuncs.sscanf(BitMask.Replace(',',' '), format, ref addresses);
+			object[] bitNumbers = new object[16];
+			HelperFuncs.sscanf(BitMask.Replace(',',' '), format, ref bitNumbers);
 			short newVal = 0;
 			// The chosen bits (1-based, as in WriteBit) keep their value; the others read 0.
-			for(int j=0; addresses[j] != null; j++)
-				newVal = (short)(newVal | (intVal & (1 << (System.Convert.ToByte(addresses[j]) - 1))));
+			for(int j=0; bitNumbers[j] != null; j++)
+				newVal = (short)(newVal | (intVal & (1 << (System.Convert.ToByte(bitNumbers[j]) - 1))));
 			ResponseString = newVal.ToString();
 		} // end private void buildGetBinaryWord(ref string ResponseString, string Val, string BitMask)
 
-		private void buildSetBinaryCommand(ref string output, string addresses, string values, string CurrentVal)
+		private void buildSetBinaryCommand(ref string output, string bitNumbers, string values, string CurrentVal)
 		{
 			CurrentVal = CurrentVal.Remove(CurrentVal.IndexOf('H'),1);
 			CurrentVal = CurrentVal.Remove(CurrentVal.IndexOf('\r'), 1);
@@ -244,19 +244,19 @@ namespace CALDEVIA.SEP_HMI.Forms
 			
 			for(int i = 0; i < 16; i++)
 				format = format + "%d";
-			object[] addressList = new object[16];
-			HelperFuncs.sscanf(addresses.Replace(',',' '), format, ref addressList);
+			object[] bitNumberList = new object[16];
+			HelperFuncs.sscanf(bitNumbers.Replace(',',' '), format, ref bitNumberList);
 			object[] valueList = new object[16];
 			HelperFuncs.sscanf(values.Replace(',',' '), format, ref valueList);
 
 			// Bit numbers and values pair up by position. The loop stops at the first unfilled
 			// value slot, so extra bit numbers are ignored.
 			for(int i=0; valueList[i] != null; i++)
-				WriteBit(ref intVal, System.Convert.ToByte(addressList[i]) , System.Convert.ToByte(valueList[i]));
+				WriteBit(ref intVal, System.Convert.ToByte(bitNumberList[i]) , System.Convert.ToByte(valueList[i]));
 			// A short converts to two's complement hex with no prefix, so -1 gives "ffff". The
 			// caller adds the "h".
 			output = System.Convert.ToString(intVal, 16);
-		} // end private void buildSetBinaryCommand(ref string output, string addresses, string values, string CurrentVal)
+		} // end private void buildSetBinaryCommand(ref string output, string bitNumbers, string values, string CurrentVal)
 
 		/// <summary>
 		/// Bit numbers are 1-based: bit 1 is mask 0x0001, and bit 16 is 0x8000, which is negative
