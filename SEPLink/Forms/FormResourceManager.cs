@@ -197,8 +197,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 			}
 			catch(Exception Err)
 			{
-				string strMsg = "Could not open the resource " + name + " (" + path + ")\n\nSystem exception message:\n\n" + Err.ToString();
-				MessageBox.Show(strMsg);
+				MessageBox.Show("Could not open the resource " + name + " (" + path + ")\n\nSystem exception message:\n\n" + Err.ToString());
 			}
 		}
 
