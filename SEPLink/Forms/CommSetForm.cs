@@ -136,7 +136,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 				// The designer default "120" becomes both the scan timeout and the transaction
 				// timeout. Text that is not an integer makes construction fail.
 				AppBase.app.SCAN_TIMEOUT = Convert.ToInt32(txtSerialTimeOut.Text);
-				CDriversContainer.settings.transactTimeout = int.Parse(AppBase.app.SCAN_TIMEOUT.ToString());
+				CDriversContainer.settings.transactTimeout = AppBase.app.SCAN_TIMEOUT;
 			}
 			catch
 			{
