@@ -224,16 +224,16 @@ namespace CALDEVIA.SEP_HMI.Forms
 			string format = "";
 			for(int i = 0; i < 16; i++)
 				format = format + "%d";
-			object[] addresses = new object[16];
-			HelperFuncs.sscanf(BitMask.Replace(',',' '), format, ref addresses);
+			object[] bitNumbers = new object[16];
+			HelperFuncs.sscanf(BitMask.Replace(',',' '), format, ref bitNumbers);
 			short newVal = 0;
-			// The chosen bits (1-based, as in WriteByte) keep their value; the others read 0.
-			for(int j=0; addresses[j] != null; j++)
-				newVal = (short)(newVal | (intVal & (1 << (System.Convert.ToByte(addresses[j]) - 1))));
+			// The chosen bits (1-based, as in WriteBit) keep their value; the others read 0.
+			for(int j=0; bitNumbers[j] != null; j++)
+				newVal = (short)(newVal | (intVal & (1 << (System.Convert.ToByte(bitNumbers[j]) - 1))));
 			ResponseString = newVal.ToString();
 		} // end private void buildGetBinaryWord(ref string ResponseString, string Val, string BitMask)
 
-		private void buildSetBinaryCommand(ref string output, string addresses, string values, string CurrentVal)
+		private void buildSetBinaryCommand(ref string output, string bitNumbers, string values, string CurrentVal)
 		{
 			CurrentVal = CurrentVal.Remove(CurrentVal.IndexOf('H'),1);
 			CurrentVal = CurrentVal.Remove(CurrentVal.IndexOf('\r'), 1);
@@ -244,37 +244,37 @@ namespace CALDEVIA.SEP_HMI.Forms
 			
 			for(int i = 0; i < 16; i++)
 				format = format + "%d";
-			object[] addressList = new object[16];
-			HelperFuncs.sscanf(addresses.Replace(',',' '), format, ref addressList);
+			object[] bitNumberList = new object[16];
+			HelperFuncs.sscanf(bitNumbers.Replace(',',' '), format, ref bitNumberList);
 			object[] valueList = new object[16];
 			HelperFuncs.sscanf(values.Replace(',',' '), format, ref valueList);
 
 			// Bit numbers and values pair up by position. The loop stops at the first unfilled
 			// value slot, so extra bit numbers are ignored.
 			for(int i=0; valueList[i] != null; i++)
-				WriteByte(ref intVal, System.Convert.ToByte(addressList[i]) , System.Convert.ToByte(valueList[i]));
+				WriteBit(ref intVal, System.Convert.ToByte(bitNumberList[i]) , System.Convert.ToByte(valueList[i]));
 			// A short converts to two's complement hex with no prefix, so -1 gives "ffff". The
 			// caller adds the "h".
 			output = System.Convert.ToString(intVal, 16);
-		} // end private void buildSetBinaryCommand(ref string output, string addresses, string values, string CurrentVal)
+		} // end private void buildSetBinaryCommand(ref string output, string bitNumbers, string values, string CurrentVal)
 
 		/// <summary>
 		/// Bit numbers are 1-based: bit 1 is mask 0x0001, and bit 16 is 0x8000, which is negative
 		/// as a short. Any val other than 1 clears the bit.
 		/// </summary>
-		private void WriteByte(ref short CurrentVal, byte address, byte val)
+		private void WriteBit(ref short CurrentVal, byte bitNumber, byte val)
 		{
 			if (val == 1)
 			{	// set bit
 				byte bit = 1;
-				short BitVal = (short)(bit << (address-1));
+				short BitVal = (short)(bit << (bitNumber-1));
 				CurrentVal = (short)(CurrentVal | BitVal);
 			
 			} // end if (val == 1)
 			else
 			{	// reset bit
 				byte bit = 1;
-				short BitVal = (short)(bit << (address-1));
+				short BitVal = (short)(bit << (bitNumber-1));
 
 				// XOR runs only when the bit is set, so clearing an already clear bit leaves it
 				// clear. For example, 0x0005 with bit 3 and val 0 uses mask 0x0004 and gives
@@ -284,7 +284,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 					CurrentVal = (short)(CurrentVal ^ BitVal);
 				}
 			} // end else
-		} // end private void WriteByte(ref short CurrentVal, byte address, byte val)
+		} // end private void WriteBit(ref short CurrentVal, byte bitNumber, byte val)
 
 		private void FormatCommand(string str, object[] paramlist)
 		{
