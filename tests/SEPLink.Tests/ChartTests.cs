@@ -11,7 +11,7 @@ using Xunit;
 namespace SEPLink.Tests
 {
 	/// <summary>
-	/// The chart jobs: each command goes in as the chart's toolbar or context menu hands it to the main window.
+	/// The chart's commands: each goes in as the chart's toolbar or context menu hands it to the main window.
 	/// </summary>
 	[Collection("Program")]
 	public class ChartTests

@@ -389,7 +389,7 @@ namespace SEPLink.Tests
 		[Fact]
 		public void WatchShowsItsValueInEachFormatAndMasked()
 		{
-			string map = Path.Combine(program.Dir, "job7.map");
+			string map = Path.Combine(program.Dir, "watch.map");
 			File.WriteAllLines(map, new[] { "00000100   _speed", "00000102   _axis" });
 			MapFileManager mapFile = (MapFileManager)ProgramFixture.Member(Form, "_MapFileManager");
 			string mapBefore = mapFile.MapFilePath ?? "";

@@ -68,7 +68,7 @@ namespace SEPLink.Tests
 				form.axChartFX1.TimeScale = 0.0625;
 				form.Terminal_menuItemAsynchronous.Checked = true;
 				AppBase.app.ScriptBackgroundColor = Color.LightYellow;
-				string saved = Path.Combine(program.Dir, "job.slw");
+				string saved = Path.Combine(program.Dir, "saved.slw");
 				ProgramFixture.Member(form, "SaveWorkspace", saved, false);
 
 				program.Click("menuItemCloseWorkspace_Click");
@@ -265,7 +265,7 @@ namespace SEPLink.Tests
 		[Fact]
 		public void ResourceAddedAppearsInTheMenuOpensAndGoesWhenRemoved()
 		{
-			string name = "Job10 resource " + Process.GetCurrentProcess().Id;
+			string name = "Test resource " + Process.GetCurrentProcess().Id;
 			string marker = Path.Combine(program.Dir, "resource.opened");
 			File.Delete(marker);
 			string resource = Script("resource.sh", "touch '" + marker + "'\n");
