@@ -264,8 +264,7 @@ public class AppBase : CALDEVIA.SEPDriversContainer.CDriversContainer
 				break;
 			}
 			
-		System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(assembly.GetManifestResourceStream(path));
-		return bmp;
+		return new System.Drawing.Bitmap(assembly.GetManifestResourceStream(path));
 	}
 
 	//Transact method send the commad and get the response. when TestAxisChange is true the transact treat the commands that change the axis in a different way from other commands.

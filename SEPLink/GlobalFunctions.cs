@@ -264,8 +264,7 @@ namespace CALDEVIA.SEP_HMI
 							{
 								// A failed parse is only logged, and paramlist[i] keeps its
 								// earlier value.
-								int val=int.Parse(mc[i].Value); 
-								paramlist[i] = val;
+								paramlist[i] = int.Parse(mc[i].Value);
 							}
 							catch(Exception err)
 							{
@@ -276,8 +275,7 @@ namespace CALDEVIA.SEP_HMI
 						{
 							try
 							{
-								double val=double.Parse(mc[i].Value); 
-								paramlist[i] = val;
+								paramlist[i] = double.Parse(mc[i].Value);
 							}
 							catch(Exception err)
 							{
@@ -307,8 +305,7 @@ namespace CALDEVIA.SEP_HMI
 						{
 							try
 							{
-								int val=int.Parse(mc[i].Value); 
-								paramlist[i] = val;
+								paramlist[i] = int.Parse(mc[i].Value);
 							}
 							catch(Exception err)
 							{
@@ -319,8 +316,7 @@ namespace CALDEVIA.SEP_HMI
 						{
 							try
 							{
-								double val=double.Parse(mc[i].Value); 
-								paramlist[i] = val;
+								paramlist[i] = double.Parse(mc[i].Value);
 							}
 							catch(Exception err)
 							{
@@ -353,8 +349,7 @@ namespace CALDEVIA.SEP_HMI
 						// ConvertStringToByteArray for Latin-1 text.
 						ch[i] =(char) b[i];
 					}
-					string AnsiStr = new string(ch);
-					return AnsiStr;
+					return new string(ch);
 				}
 
 				#endregion

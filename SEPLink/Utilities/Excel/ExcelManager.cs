@@ -57,10 +57,9 @@ namespace CALDEVIA.SEP_HMI.Utilities.Excel{
 		/// <param name="FileName">full path file</param>
 		public bool OpenTextFile(string FileName)
 		{
-			string sFileName = FileName;
 			// Same parsing as the dialog overload. It always returns true; Excel errors propagate
 			// to the caller.
-			excelApp.Workbooks.OpenText(sFileName,global::Excel.XlPlatform.xlWindows,1,global::Excel.XlTextParsingType.xlDelimited,global::Excel.XlTextQualifier.xlTextQualifierNone,Type.Missing, Type.Missing, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,0,0);
+			excelApp.Workbooks.OpenText(FileName,global::Excel.XlPlatform.xlWindows,1,global::Excel.XlTextParsingType.xlDelimited,global::Excel.XlTextQualifier.xlTextQualifierNone,Type.Missing, Type.Missing, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,0,0);
 			return true;
 		}
 

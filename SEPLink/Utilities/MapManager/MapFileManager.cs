@@ -276,9 +276,8 @@ namespace CALDEVIA.SEP_HMI.Utilities.MapManager
 		private double CalcExpression(string expression)
 		{
 			Parser parser = new Parser();
-			bool result = parser.Evaluate(expression);
              
-			if (!result)
+			if (!parser.Evaluate(expression))
 			{
 				return 0;
 			}
