@@ -296,7 +296,7 @@ public class AppBase : CALDEVIA.SEPDriversContainer.CDriversContainer
 
 				// Status 0 selects icon 1 and any other status selects icon 0, so the icon
 				// reflects the last transaction.
-				if(DriverStatusCode==0)
+				if(DriverStatusCode==STATUS_OK)
 					frm.toolBarButtonConnect.ImageIndex=1;
 				else
 					frm.toolBarButtonConnect.ImageIndex=0;
@@ -318,7 +318,7 @@ public class AppBase : CALDEVIA.SEPDriversContainer.CDriversContainer
 			 {
 				// The timeout returns to 0 (infinite), not to whatever value it held before the
 				// call.
-				AppBase.settings.transactTimeout = 0;
+				AppBase.settings.transactTimeout = AppBase.COMMAND_TIMEOUT;
 				base.Setup(AppBase.settings);
 				frm.Cursor = PerviousCursor;
 			 }
