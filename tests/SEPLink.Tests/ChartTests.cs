@@ -34,9 +34,9 @@ namespace SEPLink.Tests
 		}
 
 		/// <summary>A chart toolbar command, as the chart raises it (a two-state command is flipped first).</summary>
-		private void Command(int id)
+		private void Command(CHART_COMMAND_ID id)
 		{
-			ProgramFixture.Member(Form, "axChartFX1_UserCommand", Chart, new _ChartFXEvents_UserCommandEvent(id, 0, 0));
+			ProgramFixture.Member(Form, "axChartFX1_UserCommand", Chart, new _ChartFXEvents_UserCommandEvent((int)id, 0, 0));
 			ProgramFixture.Pump(50);
 		}
 
@@ -154,7 +154,7 @@ namespace SEPLink.Tests
 			AppBase.app.AppTransact("MODE=1", true, true);
 			AppBase.app.AppTransact("TARGET=20000", true, true);
 			Record("REC 40 2 POS CURRENT VEL");
-			Command(3);
+			Command(CHART_COMMAND_ID.EXECUTE_GET_COMMAND);
 
 			Assert.Equal(new[] { "POS", "CURRENT", "VEL" }, Legends());
 			Assert.Equal(40, Chart.NValues);
@@ -177,13 +177,13 @@ namespace SEPLink.Tests
 		public void SavedPlotOpensAgainWithTheSameSeriesAndTimeScale()
 		{
 			Record("REC 20 2 POS VEL");
-			Command(3);
-			Command(12);
+			Command(CHART_COMMAND_ID.EXECUTE_GET_COMMAND);
+			Command(CHART_COMMAND_ID.SCALE_BY_0_0625_MICRO_SEC);
 			double[] pos = Values(0);
 			string path = Path.Combine(program.Dir, "saved.csv");
 			Chart.SaveFile(path);
-			Command(11);
-			Command(9);
+			Command(CHART_COMMAND_ID.SCALE_BY_0_5_MILLI_SEC);
+			Command(CHART_COMMAND_ID.PERSIST_CLEAR);
 			Assert.Equal(0, Chart.NSeries);
 
 			OpenPlot(path);
@@ -191,7 +191,7 @@ namespace SEPLink.Tests
 			Assert.Equal(pos, Values(0));
 			Assert.Equal(0.0625, Chart.TimeScale);
 			Assert.Equal(19 * 2 * 0.0625, Chart.Series[1].get_Xvalue(19));
-			Assert.True(Chart.Commands[12].Checked);
+			Assert.True(Chart.Commands[(short)CHART_COMMAND_ID.SCALE_BY_0_0625_MICRO_SEC].Checked);
 
 			// A header line with digits in it takes none of the sample count's.
 			string saved = File.ReadAllText(path);
@@ -205,7 +205,7 @@ namespace SEPLink.Tests
 			Exception refused = Assert.Throws<Exception>(() => Chart.OpenFile(notPlot));
 			Assert.Equal("Bad file format", refused.Message);
 			Assert.Equal(new[] { "POS", "VEL" }, Legends());
-			Command(11);
+			Command(CHART_COMMAND_ID.SCALE_BY_0_5_MILLI_SEC);
 		}
 
 		[Fact]
@@ -215,16 +215,16 @@ namespace SEPLink.Tests
 			OpenPlot(PlotFile("b.csv", 2, 0.5, new[] { "B1" }, new double[] { 7, 8, 9 }));
 			OpenPlot(PlotFile("c.csv", 2, 0.5, new[] { "C1" }, new double[] { 1, 1, 1, 1 }));
 
-			Command(7);
+			Command(CHART_COMMAND_ID.PERSIST_PREVIOUS);
 			Assert.Equal(new[] { "C1", "B1 Previous" }, Legends());
 			Assert.Equal(ChartManager.CHART_HIDDEN, Chart.Series[1].get_Yvalue(3));
-			Command(8);
+			Command(CHART_COMMAND_ID.PERSIST_LAST_TWO);
 			Assert.Equal(new[] { "C1", "B1 Previous", "A1 before Previous", "A2 before Previous" }, Legends());
 			Assert.Equal(5, Chart.NValues);
 			Assert.Equal(4, Combo("comboBoxVar1").Items.Count);
-			Command(6);
+			Command(CHART_COMMAND_ID.PERSIST_NONE);
 			Assert.Equal(new[] { "C1" }, Legends());
-			Command(9);
+			Command(CHART_COMMAND_ID.PERSIST_CLEAR);
 			Assert.Equal(0, Chart.NSeries);
 			Assert.Equal(0, Combo("comboBoxVar1").Items.Count);
 		}
@@ -234,19 +234,19 @@ namespace SEPLink.Tests
 		{
 			OpenPlot(PlotFile("scale.csv", 2, 0.5, new[] { "S" }, new double[] { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9 }));
 
-			Command(10);
+			Command(CHART_COMMAND_ID.SCALE_BY_SAMPLES);
 			Assert.Equal(9.0, Chart.Series[0].get_Xvalue(9));
 			Assert.Equal("Samples", Chart.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].Title);
-			Assert.True(Chart.Commands[10].Checked);
-			Assert.False(Chart.Commands[11].Checked);
-			Command(12);
+			Assert.True(Chart.Commands[(short)CHART_COMMAND_ID.SCALE_BY_SAMPLES].Checked);
+			Assert.False(Chart.Commands[(short)CHART_COMMAND_ID.SCALE_BY_0_5_MILLI_SEC].Checked);
+			Command(CHART_COMMAND_ID.SCALE_BY_0_0625_MICRO_SEC);
 			Assert.Equal(9 * 2 * 0.0625, Chart.Series[0].get_Xvalue(9));
-			Assert.True(Chart.Commands[12].Checked);
-			Assert.False(Chart.Commands[10].Checked);
-			Command(11);
+			Assert.True(Chart.Commands[(short)CHART_COMMAND_ID.SCALE_BY_0_0625_MICRO_SEC].Checked);
+			Assert.False(Chart.Commands[(short)CHART_COMMAND_ID.SCALE_BY_SAMPLES].Checked);
+			Command(CHART_COMMAND_ID.SCALE_BY_0_5_MILLI_SEC);
 			Assert.Equal(9 * 2 * 0.5, Chart.Series[0].get_Xvalue(9));
 			Assert.Equal("Milli Seconds", Chart.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].Title);
-			Assert.True(Chart.Commands[11].Checked);
+			Assert.True(Chart.Commands[(short)CHART_COMMAND_ID.SCALE_BY_0_5_MILLI_SEC].Checked);
 		}
 
 		[Fact]
@@ -270,7 +270,7 @@ namespace SEPLink.Tests
 			Assert.Equal(new[] { 14.0 / 3, 2.0 }, new[] { Chart.Series[2].get_Yvalue(0), Chart.Series[2].get_Yvalue(1) });
 			Assert.Equal(new[] { 0.0, 1.0 }, new[] { Chart.Series[2].get_Xvalue(0), Chart.Series[2].get_Xvalue(1) });
 			Assert.Equal("Correlation of U V", Chart.Series[2].Legend);
-			Command(9);
+			Command(CHART_COMMAND_ID.PERSIST_CLEAR);
 		}
 
 		[Fact]
@@ -333,7 +333,7 @@ namespace SEPLink.Tests
 		{
 			OpenPlot(PlotFile("long.csv", 2, 0.5, new[] { "P" }, new double[] { 1, 2, 3, 4, 5 }));
 			OpenPlot(PlotFile("short.csv", 2, 0.5, new[] { "C" }, new double[] { 2, 4, 9 }));
-			Command(7);	// C, then "P Previous": C's points 3 and 4 are hidden
+			Command(CHART_COMMAND_ID.PERSIST_PREVIOUS);	// C, then "P Previous": C's points 3 and 4 are hidden
 
 			Assert.Equal(new[] { "5", "3", "4" }, Readout("Average"));
 			Assert.Equal(new[] { "2", "1", "4" }, Readout("Min"));
@@ -341,13 +341,13 @@ namespace SEPLink.Tests
 			Assert.Equal(new[] { "7", "4", "4" }, Readout("Peak to Peak"));
 			string[] std = Readout("STD");
 			Assert.Equal(new[] { Math.Sqrt(13).ToString(), Math.Sqrt(2.5).ToString() }, new[] { std[0], std[1] });
-			Chart.Commands[4].Checked = true;
-			Command(4);
+			Chart.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Checked = true;
+			Command(CHART_COMMAND_ID.SHOW_CURSOR);
 			Readout("None");
 			Chart.moveCursor(4, Chart.ClientRectangle);
 			Assert.Equal(new[] { "", "5", "4" }, Readout("Cursor"));
-			Chart.Commands[4].Checked = false;
-			Command(4);
+			Chart.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Checked = false;
+			Command(CHART_COMMAND_ID.SHOW_CURSOR);
 			Combo("comboBoxFunctions").SelectedIndex = -1;
 		}
 
@@ -359,9 +359,9 @@ namespace SEPLink.Tests
 				line[i] = 10 * i;
 			OpenPlot(PlotFile("line.csv", 2, 0.5, new[] { "LINE" }, line));
 
-			Chart.Commands[4].Checked = true;	// the chart flips a two-state command before it raises it
-			Command(4);
-			Assert.Equal("Hide Cursor", Chart.Commands[4].Text);
+			Chart.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Checked = true;	// the chart flips a two-state command before it raises it
+			Command(CHART_COMMAND_ID.SHOW_CURSOR);
+			Assert.Equal("Hide Cursor", Chart.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Text);
 			Assert.Equal("100", Text("textBoxVal1"));
 
 			int x, y, x2;
@@ -374,10 +374,10 @@ namespace SEPLink.Tests
 			Assert.Equal("150", Text("textBoxVal1"));
 			Assert.Equal("15", Text("textBoxFunctionsTime"));
 
-			Chart.Commands[4].Checked = false;
-			Command(4);
+			Chart.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Checked = false;
+			Command(CHART_COMMAND_ID.SHOW_CURSOR);
 			Assert.Equal(0, Chart.ConstantLine.Count);
-			Assert.Equal("Show Cursor", Chart.Commands[4].Text);
+			Assert.Equal("Show Cursor", Chart.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Text);
 			Combo("comboBoxFunctions").SelectedIndex = -1;
 		}
 	}
