@@ -264,8 +264,7 @@ public class AppBase : CALDEVIA.SEPDriversContainer.CDriversContainer
 				break;
 			}
 			
-		System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(assembly.GetManifestResourceStream(path));
-		return bmp;
+		return new System.Drawing.Bitmap(assembly.GetManifestResourceStream(path));
 	}
 
 	//Transact method send the commad and get the response. when TestAxisChange is true the transact treat the commands that change the axis in a different way from other commands.
@@ -297,7 +296,7 @@ public class AppBase : CALDEVIA.SEPDriversContainer.CDriversContainer
 
 				// Status 0 selects icon 1 and any other status selects icon 0, so the icon
 				// reflects the last transaction.
-				if(DriverStatusCode==0)
+				if(DriverStatusCode==STATUS_OK)
 					frm.toolBarButtonConnect.ImageIndex=1;
 				else
 					frm.toolBarButtonConnect.ImageIndex=0;
@@ -319,7 +318,7 @@ public class AppBase : CALDEVIA.SEPDriversContainer.CDriversContainer
 			 {
 				// The timeout returns to 0 (infinite), not to whatever value it held before the
 				// call.
-				AppBase.settings.transactTimeout = 0;
+				AppBase.settings.transactTimeout = AppBase.COMMAND_TIMEOUT;
 				base.Setup(AppBase.settings);
 				frm.Cursor = PerviousCursor;
 			 }
