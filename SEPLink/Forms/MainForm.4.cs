@@ -75,19 +75,19 @@ namespace CALDEVIA.SEP_HMI.Forms
 
         internal void ToggleShowHideCursor()
         {
-            // Command 4's checked state has already been toggled by the chart, so checked means
+            // Show Cursor's checked state has already been toggled by the chart, so checked means
             // the cursor should now show; showing it also switches the readout to Cursor mode.
-            if (axChartFX1.Commands[(short)4].Checked) // Show Cursor
+            if (axChartFX1.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Checked)
             {
                 axChartFX1.showCursor(true);
-                axChartFX1.Commands[(short)4].Text = "Hide Cursor";
+                axChartFX1.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Text = "Hide Cursor";
                 comboBoxFunctions.Text = "Cursor";
                 FillItems();
             }
             else
             {
                 axChartFX1.showCursor(false);
-                axChartFX1.Commands[(short)4].Text = "Show Cursor";
+                axChartFX1.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Text = "Show Cursor";
             }
         }
 
@@ -95,15 +95,15 @@ namespace CALDEVIA.SEP_HMI.Forms
         {
             
             // Chart Commands 
-            if (e.wParam == 1) // Load Plot
+            if (e.wParam == (int)CHART_COMMAND_ID.OPEN_PLOT)
             {
                 OpenPlot();
             }
-            else if (e.wParam == 2) // Save Plot
+            else if (e.wParam == (int)CHART_COMMAND_ID.SAVE_LAST_PLOT)
             {
                 SavePlot();
             }
-            else if (e.wParam == 3) // Full
+            else if (e.wParam == (int)CHART_COMMAND_ID.EXECUTE_GET_COMMAND)
             {
                 // While the full plot is drawn, communication is made synchronous if it was
                 // asynchronous, and it is switched back afterwards.
@@ -125,35 +125,35 @@ namespace CALDEVIA.SEP_HMI.Forms
                     AppBase.app.ToggleSyncAsync(true);
                 }
             }
-            else if (e.wParam == 4)   // Show/Hide Cursor
+            else if (e.wParam == (int)CHART_COMMAND_ID.SHOW_CURSOR)
             {
                 ToggleShowHideCursor();
             }
-            else if (e.wParam == 6) // Shift Chart 1
+            else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_NONE)
             {
-                // Commands 6 to 8 show history slots 0 to 2. CurrentlyOpened is set so that later
+                // Persist None to Last Two show history slots 0 to 2. CurrentlyOpened is set so that later
                 // time scale changes redraw the same slot.
                 axChartFX1.ChartsData.CurrentlyOpened = 0;
                 axChartFX1.ShowChartsHistory(0);
                 FillItems();
             }
-            else if (e.wParam == 7) // Shift Chart 2
+            else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_PREVIOUS)
             {
                 axChartFX1.ChartsData.CurrentlyOpened = 1;
                 axChartFX1.ShowChartsHistory(1);
                 FillItems();
             }
-            else if (e.wParam == 8) // Shift Chart 3
+            else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_LAST_TWO)
             {
                 axChartFX1.ChartsData.CurrentlyOpened = 2;
                 axChartFX1.ShowChartsHistory(2);
                 FillItems();
             }
-            else if (e.wParam == 9) // Clear all Data from chart
+            else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_CLEAR) // Clear all Data from chart
             {
                 ClosePlot();
             }
-            else if (e.wParam == CALDEVIA.SEP_HMI.Forms.MainForm.NUMBER_OF_FKEYS) // One Second per Division
+            else if (e.wParam == (int)CHART_COMMAND_ID.SCALE_BY_SAMPLES)
             {
                 axChartFX1.TimeScale = 1.0;
                 axChartFX1.UpdateSacalingMenues();
@@ -163,7 +163,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                 // is kept equal to the time scale so one division matches the chosen seconds.
                 axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 1.0;
             }
-            else if (e.wParam == 11) // 0.5 Second per Division
+            else if (e.wParam == (int)CHART_COMMAND_ID.SCALE_BY_0_5_MILLI_SEC)
             {
                 axChartFX1.TimeScale = 0.5;
                 axChartFX1.UpdateSacalingMenues();
@@ -171,7 +171,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                 FillItems();
                 axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 0.5;
             }
-            else if (e.wParam == 12) // 1 Second per 16 Division
+            else if (e.wParam == (int)CHART_COMMAND_ID.SCALE_BY_0_0625_MICRO_SEC)
             {
                 axChartFX1.TimeScale = 1.0 / 16.0;
                 axChartFX1.UpdateSacalingMenues();
@@ -179,7 +179,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                 FillItems();
                 axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 1.0 / 16.0;
             }
-            else if (e.wParam == 13) // Send data to Excel
+            else if (e.wParam == (int)CHART_COMMAND_ID.EXCEL) // Send data to Excel
             {
                 string path = System.IO.Path.GetTempPath() + "TempChartFile.csv";
                 this.axChartFX1.SaveFile(path);
