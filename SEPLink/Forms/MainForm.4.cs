@@ -161,7 +161,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                 FillItems();
                 // Axis index 2 is the X axis used for cursor conversions elsewhere; its minor step
                 // is kept equal to the time scale so one division matches the chosen seconds.
-                axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 1.0;
+                axChartFX1.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].MinorStep = 1.0;
             }
             else if (e.wParam == (int)CHART_COMMAND_ID.SCALE_BY_0_5_MILLI_SEC)
             {
@@ -169,7 +169,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                 axChartFX1.UpdateSacalingMenues();
                 axChartFX1.ShowChartsHistory(axChartFX1.ChartsData.CurrentlyOpened);
                 FillItems();
-                axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 0.5;
+                axChartFX1.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].MinorStep = 0.5;
             }
             else if (e.wParam == (int)CHART_COMMAND_ID.SCALE_BY_0_0625_MICRO_SEC)
             {
@@ -177,7 +177,7 @@ namespace CALDEVIA.SEP_HMI.Forms
                 axChartFX1.UpdateSacalingMenues();
                 axChartFX1.ShowChartsHistory(axChartFX1.ChartsData.CurrentlyOpened);
                 FillItems();
-                axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 1.0 / 16.0;
+                axChartFX1.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].MinorStep = 1.0 / 16.0;
             }
             else if (e.wParam == (int)CHART_COMMAND_ID.EXCEL) // Send data to Excel
             {
@@ -251,7 +251,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             {
                 double xValue;
                 double yValue;
-                axChartFX1.PixelToValue(e.x, e.y, out xValue, out yValue, (ChartfxLib.CfxAxisIndex)(2));
+                axChartFX1.PixelToValue(e.x, e.y, out xValue, out yValue, ChartfxLib.CfxAxisIndex.cfxXAxis);
 
                 // First the cursor jumps to the raw X value under the mouse, then the second call
                 // snaps it to the nearest real sample around the click. The order matters because
@@ -406,7 +406,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             {
                 double xValue;
                 double yValue;
-                axChartFX1.PixelToValue(e.x, e.y, out xValue, out yValue, (ChartfxLib.CfxAxisIndex)(2));
+                axChartFX1.PixelToValue(e.x, e.y, out xValue, out yValue, ChartfxLib.CfxAxisIndex.cfxXAxis);
 
                 MoveCursor(xValue, new Point(e.x, e.y));
             }
