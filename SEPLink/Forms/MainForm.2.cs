@@ -24,7 +24,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 
 		/// <summary>
 		/// Shows the time since LastResetTime as hours:minutes, with seconds only when the second
-		/// item of the clock menu is checked. Values below NUMBER_OF_FKEYS get a leading zero.
+		/// item of the clock menu is checked. Values below 10 get a leading zero.
 		/// </summary>
 		private void timerTimeElapsed_Tick(object sender, System.EventArgs e)
 		{
@@ -45,18 +45,18 @@ namespace CALDEVIA.SEP_HMI.Forms
 			if(timeElapsed < TimeSpan.Zero)
 				timeElapsed += TimeSpan.FromDays(1);
 			
-			if(timeElapsed.Hours<NUMBER_OF_FKEYS)
+			if(timeElapsed.Hours<10)
 				elapsedH = "0" + timeElapsed.Hours.ToString();  
 			else
 				elapsedH = timeElapsed.Hours.ToString();
 			
 			
-			if(timeElapsed.Minutes<NUMBER_OF_FKEYS)
+			if(timeElapsed.Minutes<10)
 				elapsedM = "0" + timeElapsed.Minutes.ToString();  
 			else
 				elapsedM = timeElapsed.Minutes.ToString();
 			
-			if(timeElapsed.Seconds<NUMBER_OF_FKEYS)
+			if(timeElapsed.Seconds<10)
 				elapsedS = "0" + timeElapsed.Seconds.ToString();  
 			else
 				elapsedS = timeElapsed.Seconds.ToString();

@@ -52,8 +52,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 				{
 					Point Location = CurrentScriptManager.GetPositionFromCharIndex(CurrentScriptManager.SelectionStart); 
 					// The list is placed at the caret position, offset from the tab control by
-					// NUMBER_OF_FKEYS horizontally and by 23 pixels vertically.
-					listBoxIntellisense.Location = new Point(_filler.Left + NUMBER_OF_FKEYS + Location.X, _filler.Top + 23 + Location.Y);
+					// 10 pixels horizontally and by 23 pixels vertically.
+					listBoxIntellisense.Location = new Point(_filler.Left + 10 + Location.X, _filler.Top + 23 + Location.Y);
 					listBoxIntellisense.BringToFront();
 					listBoxIntellisense.Show();
 				}
