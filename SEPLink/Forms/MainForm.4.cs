@@ -521,21 +521,21 @@ namespace CALDEVIA.SEP_HMI.Forms
                 if (comboBoxVar1.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar1.SelectedIndex, out d, (bool)true);
+                    getEdgeVal((short)comboBoxVar1.SelectedIndex, out d, true);
                     textBoxVal1.Text = d.ToString();
                 }
 
                 if (comboBoxVar2.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar2.SelectedIndex, out d, (bool)true);
+                    getEdgeVal((short)comboBoxVar2.SelectedIndex, out d, true);
                     textBoxVal2.Text = d.ToString();
                 }
 
                 if (comboBoxVar3.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar3.SelectedIndex, out d, (bool)true);
+                    getEdgeVal((short)comboBoxVar3.SelectedIndex, out d, true);
                     textBoxVal3.Text = d.ToString();
                 }
             }
@@ -545,21 +545,21 @@ namespace CALDEVIA.SEP_HMI.Forms
                 if (comboBoxVar1.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar1.SelectedIndex, out d, (bool)false);
+                    getEdgeVal((short)comboBoxVar1.SelectedIndex, out d, false);
                     textBoxVal1.Text = d.ToString();
                 }
 
                 if (comboBoxVar2.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar2.SelectedIndex, out d, (bool)false);
+                    getEdgeVal((short)comboBoxVar2.SelectedIndex, out d, false);
                     textBoxVal2.Text = d.ToString();
                 }
 
                 if (comboBoxVar3.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar3.SelectedIndex, out d, (bool)false);
+                    getEdgeVal((short)comboBoxVar3.SelectedIndex, out d, false);
                     textBoxVal3.Text = d.ToString();
                 }
             }
@@ -576,34 +576,34 @@ namespace CALDEVIA.SEP_HMI.Forms
 
                     // A ChartManager.CHART_HIDDEN Y marks an empty sample at that index, and the box is
                     // blanked rather than showing the number.
-                    if (comboBoxVar1.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar1.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue(idx))
                     {
-                        textBoxVal1.Text = axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue((int)idx).ToString();
+                        textBoxVal1.Text = axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue(idx).ToString();
                     }
                     else
                     {
                         textBoxVal1.Text = "";
                     }
 
-                    if (comboBoxVar2.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar2.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue(idx))
                     {
-                        textBoxVal2.Text = axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue((int)idx).ToString();
+                        textBoxVal2.Text = axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue(idx).ToString();
                     }
                     else
                     {
                         textBoxVal2.Text = "";
                     }
 
-                    if (comboBoxVar3.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar3.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue(idx))
                     {
-                        textBoxVal3.Text = axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue((int)idx).ToString();
+                        textBoxVal3.Text = axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue(idx).ToString();
                     }
                     else
                     {
                         textBoxVal3.Text = "";
                     }
 
-                    textBoxFunctionsTime.Text = axChartFX1.get_Xvalue((int)idx).ToString();
+                    textBoxFunctionsTime.Text = axChartFX1.get_Xvalue(idx).ToString();
                 }
             }
             else if (comboBoxFunctions.Text == "Average")

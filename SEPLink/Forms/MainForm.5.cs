@@ -103,16 +103,16 @@ namespace CALDEVIA.SEP_HMI.Forms
         private void menuItemRestore_Click(object sender, System.EventArgs e)
         {
             RestoreWindowsPlacement();
-            _toolBarManager.RemoveControl((Control)toolBarFuncKeys);
-            _toolBarManager.AddControl((Control)toolBarFuncKeys);
-            _toolBarManager.RemoveControl((Control)toolBarConnection);
-            _toolBarManager.AddControl((Control)toolBarConnection);
+            _toolBarManager.RemoveControl(toolBarFuncKeys);
+            _toolBarManager.AddControl(toolBarFuncKeys);
+            _toolBarManager.RemoveControl(toolBarConnection);
+            _toolBarManager.AddControl(toolBarConnection);
             mainMenu.MenuItems[1].MenuItems[0].Checked = false;
         }
 
         private void menuItemFullScreen_Click(object sender, System.EventArgs e)
         {
-            if (((MenuItem)(mainMenu.MenuItems[1].MenuItems[0])).Checked)
+            if (mainMenu.MenuItems[1].MenuItems[0].Checked)
             {
                 _dockingManager.LoadConfigFromFile(CommFileNames.DockingFilePath);
                 mainMenu.MenuItems[1].MenuItems[0].Checked = false;
@@ -379,7 +379,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 				ScriptAssignInfo[i].Script ="";
                 ScriptAssignForm.AssignTooltipTextAndNameToHotkey(i, "", ScriptAssignInfo[i].btnName);
 			}
-            ((TerminalManager)textBoxTerminal).Clear();
+            textBoxTerminal.Clear();
             textBoxTerminal.Text = AppBase.app.Prompt; 
 
             WatchMngr.ClearWatches(true, true, true);
