@@ -893,9 +893,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 		{
 			if (!ScriptAssignInfo[btnIndex].ScriptChosen)
 			{
-				string returnVal = ScriptAssignInfo[btnIndex].cmd;
-
-				RunSequenceInTerminal(returnVal);
+				RunSequenceInTerminal(ScriptAssignInfo[btnIndex].cmd);
 			}
 			else
 			{

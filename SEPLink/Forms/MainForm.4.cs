@@ -838,8 +838,6 @@ namespace CALDEVIA.SEP_HMI.Forms
         {
             if (wordMatched)
             {
-                int sSS = CurrentScriptManager.SelectionStart;
-
                 // The partly typed word just before the caret is replaced by the selected item,
                 // and the caret is put right after the inserted text.
                 int start = CurrentScriptManager.SelectionStart - typed.Length;
