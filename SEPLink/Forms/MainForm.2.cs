@@ -32,7 +32,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 			System.String elapsedH;
 			System.String elapsedM;
 			System.String elapsedS;
-			System.String future = "";
+			System.String unit = "";
 			
 			elapsedH = "";
 			elapsedM = "";
@@ -65,24 +65,24 @@ namespace CALDEVIA.SEP_HMI.Forms
 			// The unit label names the largest non-zero part; it stays empty while the span is
 			// zero.
 			if(timeElapsed.Hours>0)
-				future = "hours";
+				unit = "hours";
 			else if(timeElapsed.Minutes>0)
-				future = "min.";
+				unit = "min.";
 			else if(timeElapsed.Seconds>0)
-				future = "sec.";
+				unit = "sec.";
 
 			
 			if(!contextMenuClock.MenuItems[1].Checked)
 			{
 				// Without seconds shown, a span under one minute still reads as minutes, e.g.
 				// "00:00+ min." rather than "sec.".
-				if(future == "sec.")
-					future = "min.";
+				if(unit == "sec.")
+					unit = "min.";
 
-				this.labelTimeElapsed.Text = elapsedH + ":" + elapsedM + "+ " + future;
+				this.labelTimeElapsed.Text = elapsedH + ":" + elapsedM + "+ " + unit;
 			}
 			else
-				this.labelTimeElapsed.Text = elapsedH + ":" + elapsedM + ":" + elapsedS + " " + future;
+				this.labelTimeElapsed.Text = elapsedH + ":" + elapsedM + ":" + elapsedS + " " + unit;
              		
 		}//end of private void timerTimeElapsed_Tick(object sender, System.EventArgs e)
 		
@@ -432,25 +432,25 @@ namespace CALDEVIA.SEP_HMI.Forms
 			catch{}
 
 			//Read and open current workspace					
-			string workspaceDir = AppBase.app.m_CurrentWorspace;
-			if(File.Exists(workspaceDir))
+			string workspacePath = AppBase.app.m_CurrentWorspace;
+			if(File.Exists(workspacePath))
 			{
 				// The stream is closed in both catch and finally, so a failed load still releases
 				// the workspace file; a file that can't be opened is reported the same way.
-				Stream File = null;
+				Stream stream = null;
 				try
 				{
-					File = System.IO.File.Open(workspaceDir, FileMode.Open);
-					this.OpenWorkspace(File,true);	        			
+					stream = System.IO.File.Open(workspacePath, FileMode.Open);
+					this.OpenWorkspace(stream,true);	        			
 				}
 				catch(Exception)
 				{
-					if (File != null) File.Close();
+					if (stream != null) stream.Close();
 					MessageBox.Show("Exception caught while trying to open your workspace.\n\nThe SEPLInk will open without loading a workspace.","Error loading workspace",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				}
 				finally
 				{
-					if (File != null) File.Close();
+					if (stream != null) stream.Close();
 				}
 			}
 			
@@ -493,12 +493,12 @@ namespace CALDEVIA.SEP_HMI.Forms
 			catch{}
 			
 			//save current settings to workspace for next session and save view port
-			string workspaceDir = AppBase.app.GetExePath() + "\\Workspace.slw";
+			string workspacePath = AppBase.app.GetExePath() + "\\Workspace.slw";
 			// File.Create empties or creates Workspace.slw before SaveWorkspace writes the current
 			// session into it.
-			System.IO.FileStream workspaceFile = System.IO.File.Create(workspaceDir);
+			System.IO.FileStream workspaceFile = System.IO.File.Create(workspacePath);
 			workspaceFile.Close();
-			this.SaveWorkspace(workspaceDir,true);
+			this.SaveWorkspace(workspacePath,true);
 			
 			
 			//store positions of docking windows
@@ -554,16 +554,16 @@ namespace CALDEVIA.SEP_HMI.Forms
 			{
 				if(File.Exists(this.CommFileNames.MainFormSizeLocationFilePath))
 				{				
-					using(Stream File = System.IO.File.Open(this.CommFileNames.MainFormSizeLocationFilePath, FileMode.Open))
+					using(Stream stream = System.IO.File.Open(this.CommFileNames.MainFormSizeLocationFilePath, FileMode.Open))
 					{
 						this.StartPosition = FormStartPosition.Manual;
-						this.DesktopBounds = (Rectangle)formatter.Deserialize(File);
-						this.WindowState=(FormWindowState)formatter.Deserialize(File);
+						this.DesktopBounds = (Rectangle)formatter.Deserialize(stream);
+						this.WindowState=(FormWindowState)formatter.Deserialize(stream);
 
 						try
 						{
-							FormSEPLinkIE.Profile.DeskTopBounds = (Rectangle)formatter.Deserialize(File);
-							FormSEPLinkIE.Profile.WindowState=(FormWindowState)formatter.Deserialize(File);
+							FormSEPLinkIE.Profile.DeskTopBounds = (Rectangle)formatter.Deserialize(stream);
+							FormSEPLinkIE.Profile.WindowState=(FormWindowState)formatter.Deserialize(stream);
 						}
 						catch(Exception)
 						{
@@ -606,13 +606,13 @@ namespace CALDEVIA.SEP_HMI.Forms
 			{
 				if(File.Exists(this.CommFileNames.FkeysFilePath))
 				{				
-					using(Stream File = System.IO.File.Open(this.CommFileNames.FkeysFilePath, FileMode.Open))
+					using(Stream stream = System.IO.File.Open(this.CommFileNames.FkeysFilePath, FileMode.Open))
 					{
 						// The file holds exactly NUMBER_OF_FKEYS records in key order. A shorter file
 						// throws here, and the caller catches it.
 						for(int i=0;i<MainForm.NUMBER_OF_FKEYS;i++)	
 						{
-							(this.ScriptAssignInfo[i])=(SCRIPT_ASSIGN_INFO)formatter.Deserialize(File);
+							(this.ScriptAssignInfo[i])=(SCRIPT_ASSIGN_INFO)formatter.Deserialize(stream);
 							ScriptAssignForm.AssignTooltipTextAndNameToHotkey(i,this.ScriptAssignInfo[i].Tooltip,this.ScriptAssignInfo[i].btnName,this);
 						}
 					}
@@ -785,10 +785,10 @@ namespace CALDEVIA.SEP_HMI.Forms
 		{
 			ignitePath = SEPLinkRegistry.ReadRegVal("Ignite Path","") as string;
 
-			string dummy = "";
-			if(AppBase.frm.GetInputFromUser(FormStartPosition.CenterParent, ignitePath, true,"Choose Ignite Path",ref dummy) == DialogResult.OK) 
+			string newPath = "";
+			if(AppBase.frm.GetInputFromUser(FormStartPosition.CenterParent, ignitePath, true,"Choose Ignite Path",ref newPath) == DialogResult.OK) 
 			{
-				ignitePath = dummy;
+				ignitePath = newPath;
 				SEPLinkRegistry.AddRegVal("Ignite Path",ignitePath,"");
 				return true;
 			}

@@ -203,11 +203,11 @@ namespace CALDEVIA.SEP_HMI.Forms
 					MessageBox.Show("File does not exist", "File Open Failed", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
-		public void ScriptOpenOnPad(string File)
+		public void ScriptOpenOnPad(string fileName)
 		{
 			CurrentScriptManager = (ScriptManager)scriptManagerList[0];
 			_filler.SelectedIndex = 0;
-			(scriptManagerList[0] as ScriptManager).OpenFile(File);
+			(scriptManagerList[0] as ScriptManager).OpenFile(fileName);
 		}
 
 		public void ScriptTextOpenOnPad(string text)
