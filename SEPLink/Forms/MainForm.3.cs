@@ -689,10 +689,10 @@ namespace CALDEVIA.SEP_HMI.Forms
 			string name = "Watch " + Convert.ToString(senderIndex);
 			int index = (senderIndex);
 			f.Text += " " + name;
-            f.t.Text = WatchMngr._WatchMaskList.getMask(index)._StrMaskValue;
+            f.textBoxMask.Text = WatchMngr._WatchMaskList.getMask(index)._StrMaskValue;
 			f.radioButtonSetMask.Checked = WatchMngr._WatchMaskList.getMask(index)._UseMask;
 			f.radioButtonNoMask.Checked = !WatchMngr._WatchMaskList.getMask(index)._UseMask;
-			f.t.Enabled = WatchMngr._WatchMaskList.getMask(index)._UseMask;
+			f.textBoxMask.Enabled = WatchMngr._WatchMaskList.getMask(index)._UseMask;
 			switch(f.ShowDialog())
 			{
 				case DialogResult.OK:
@@ -702,16 +702,16 @@ namespace CALDEVIA.SEP_HMI.Forms
 						// A leading 'h' or 'H' marks hexadecimal. Example: "hFF" gives 255, while
 						// "255" is read as decimal. Text that does not parse throws, and nothing
 						// catches it here.
-						if (f.t.Text.IndexOf('h')==0 || f.t.Text.IndexOf('H') ==0)
-							WatchMngr._WatchMaskList.setVal(index, Convert.ToInt32(f.t.Text.Substring(1), 16));
+						if (f.textBoxMask.Text.IndexOf('h')==0 || f.textBoxMask.Text.IndexOf('H') ==0)
+							WatchMngr._WatchMaskList.setVal(index, Convert.ToInt32(f.textBoxMask.Text.Substring(1), 16));
 						else
-							WatchMngr._WatchMaskList.setVal(index, Convert.ToInt32(f.t.Text));
+							WatchMngr._WatchMaskList.setVal(index, Convert.ToInt32(f.textBoxMask.Text));
 					}
 					else
                         WatchMngr._WatchMaskList.setUse(index, f.radioButtonSetMask.Checked?true:false);
                     // The raw text is stored even when the mask is off, so the dialog shows it
                     // again next time.
-                    WatchMngr._WatchMaskList.setStrVal(index, f.t.Text);
+                    WatchMngr._WatchMaskList.setStrVal(index, f.textBoxMask.Text);
 					break;
 				case DialogResult.Cancel:
 					break;

@@ -624,8 +624,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 
 		private class frmChooseMask : System.Windows.Forms.Form 
 		{
-			private System.Windows.Forms.Label l;
-			public System.Windows.Forms.TextBox t;
+			private System.Windows.Forms.Label labelMask;
+			public System.Windows.Forms.TextBox textBoxMask;
 			private System.Windows.Forms.Button bOk;
 			private System.Windows.Forms.Button bCancel;
 			public System.Windows.Forms.RadioButton radioButtonNoMask;
@@ -638,19 +638,19 @@ namespace CALDEVIA.SEP_HMI.Forms
 
 			private void InitializeComponent() 
 			{
-				l = new System.Windows.Forms.Label();
-				l.Text = "Mask Value:";
-				l.Location = new System.Drawing.Point(10, 10);
-				l.Name="";
-				l.Size = new System.Drawing.Size(70,20);
-				l.TabIndex = 0;
+				labelMask = new System.Windows.Forms.Label();
+				labelMask.Text = "Mask Value:";
+				labelMask.Location = new System.Drawing.Point(10, 10);
+				labelMask.Name="";
+				labelMask.Size = new System.Drawing.Size(70,20);
+				labelMask.TabIndex = 0;
 			
-				t = new System.Windows.Forms.TextBox();
-				t.Location = new System.Drawing.Point(85,10);
-				t.Name = "textboxMask";
-				t.Size = new System.Drawing.Size(90,20);
-				t.TabIndex = 1;
-				t.Text = "";
+				textBoxMask = new System.Windows.Forms.TextBox();
+				textBoxMask.Location = new System.Drawing.Point(85,10);
+				textBoxMask.Name = "textboxMask";
+				textBoxMask.Size = new System.Drawing.Size(90,20);
+				textBoxMask.TabIndex = 1;
+				textBoxMask.Text = "";
 
 				radioButtonSetMask = new RadioButton();
 				radioButtonSetMask.Location = new System.Drawing.Point(10,35);
@@ -689,8 +689,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 				Text = "Mask Watch";
 				StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 
-				Controls.Add(l);
-				Controls.Add(t);
+				Controls.Add(labelMask);
+				Controls.Add(textBoxMask);
 				Controls.Add(radioButtonSetMask);
 				Controls.Add(radioButtonNoMask);
 				Controls.Add(bOk);
@@ -714,13 +714,13 @@ namespace CALDEVIA.SEP_HMI.Forms
                 }
                 try
                 {
-                    if( t.Text.IndexOf('h') == 0 || t.Text.IndexOf('H') == 0 )				
+                    if( textBoxMask.Text.IndexOf('h') == 0 || textBoxMask.Text.IndexOf('H') == 0 )				
                     {
-                        Convert.ToInt32(t.Text.Substring(1),16);
+                        Convert.ToInt32(textBoxMask.Text.Substring(1),16);
                     }
                     else
                     {
-                        Convert.ToInt32(t.Text);
+                        Convert.ToInt32(textBoxMask.Text);
                     }
                 }
                 catch(Exception Err)
@@ -740,13 +740,13 @@ namespace CALDEVIA.SEP_HMI.Forms
 			private void radioButtonSetMask_Click(object sender, EventArgs e)
 			{
 				if( radioButtonSetMask.Checked == true )
-					t.Enabled = true;
+					textBoxMask.Enabled = true;
 			}
 
 			private void radioButtonNoMask_Click(object sender, EventArgs e)
 			{
 				if( radioButtonNoMask.Checked == true )
-					t.Enabled = false;
+					textBoxMask.Enabled = false;
 			}
 		}
 		private delegate void InvokePlotDelegate();

@@ -376,7 +376,7 @@ namespace SEPLink.Tests
 				if (dialog.GetType().Name != "frmChooseMask")
 					return false;
 				((RadioButton)ProgramFixture.Member(dialog, choice)).Checked = true;
-				((TextBox)ProgramFixture.Member(dialog, "t")).Text = text;
+				((TextBox)ProgramFixture.Member(dialog, "textBoxMask")).Text = text;
 				ProgramFixture.Member(dialog, "buttonOk_Click", dialog, EventArgs.Empty);
 				taken = dialog.DialogResult == DialogResult.OK;
 				dialog.DialogResult = DialogResult.OK;
