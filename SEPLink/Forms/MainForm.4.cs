@@ -75,7 +75,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 
         internal void ToggleShowHideCursor()
         {
-            // Show Cursor's checked state has already been toggled by the chart, so checked means
+            // Command 4's checked state has already been toggled by the chart, so checked means
             // the cursor should now show; showing it also switches the readout to Cursor mode.
             if (axChartFX1.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Checked)
             {
@@ -131,7 +131,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             }
             else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_NONE)
             {
-                // Persist None to Last Two show history slots 0 to 2. CurrentlyOpened is set so that later
+                // Commands 6 to 8 show history slots 0 to 2. CurrentlyOpened is set so that later
                 // time scale changes redraw the same slot.
                 axChartFX1.ChartsData.CurrentlyOpened = 0;
                 axChartFX1.ShowChartsHistory(0);
