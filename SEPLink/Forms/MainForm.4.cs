@@ -77,17 +77,17 @@ namespace CALDEVIA.SEP_HMI.Forms
         {
             // Command 4's checked state has already been toggled by the chart, so checked means
             // the cursor should now show; showing it also switches the readout to Cursor mode.
-            if (axChartFX1.Commands[(short)4].Checked) // Show Cursor
+            if (axChartFX1.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Checked)
             {
                 axChartFX1.showCursor(true);
-                axChartFX1.Commands[(short)4].Text = "Hide Cursor";
+                axChartFX1.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Text = "Hide Cursor";
                 comboBoxFunctions.Text = "Cursor";
                 FillItems();
             }
             else
             {
                 axChartFX1.showCursor(false);
-                axChartFX1.Commands[(short)4].Text = "Show Cursor";
+                axChartFX1.Commands[(short)CHART_COMMAND_ID.SHOW_CURSOR].Text = "Show Cursor";
             }
         }
 
@@ -95,15 +95,15 @@ namespace CALDEVIA.SEP_HMI.Forms
         {
             
             // Chart Commands 
-            if (e.wParam == 1) // Load Plot
+            if (e.wParam == (int)CHART_COMMAND_ID.OPEN_PLOT)
             {
                 OpenPlot();
             }
-            else if (e.wParam == 2) // Save Plot
+            else if (e.wParam == (int)CHART_COMMAND_ID.SAVE_LAST_PLOT)
             {
                 SavePlot();
             }
-            else if (e.wParam == 3) // Full
+            else if (e.wParam == (int)CHART_COMMAND_ID.EXECUTE_GET_COMMAND)
             {
                 // While the full plot is drawn, communication is made synchronous if it was
                 // asynchronous, and it is switched back afterwards.
@@ -125,11 +125,11 @@ namespace CALDEVIA.SEP_HMI.Forms
                     AppBase.app.ToggleSyncAsync(true);
                 }
             }
-            else if (e.wParam == 4)   // Show/Hide Cursor
+            else if (e.wParam == (int)CHART_COMMAND_ID.SHOW_CURSOR)
             {
                 ToggleShowHideCursor();
             }
-            else if (e.wParam == 6) // Shift Chart 1
+            else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_NONE)
             {
                 // Commands 6 to 8 show history slots 0 to 2. CurrentlyOpened is set so that later
                 // time scale changes redraw the same slot.
@@ -137,23 +137,23 @@ namespace CALDEVIA.SEP_HMI.Forms
                 axChartFX1.ShowChartsHistory(0);
                 FillItems();
             }
-            else if (e.wParam == 7) // Shift Chart 2
+            else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_PREVIOUS)
             {
                 axChartFX1.ChartsData.CurrentlyOpened = 1;
                 axChartFX1.ShowChartsHistory(1);
                 FillItems();
             }
-            else if (e.wParam == 8) // Shift Chart 3
+            else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_LAST_TWO)
             {
                 axChartFX1.ChartsData.CurrentlyOpened = 2;
                 axChartFX1.ShowChartsHistory(2);
                 FillItems();
             }
-            else if (e.wParam == 9) // Clear all Data from chart
+            else if (e.wParam == (int)CHART_COMMAND_ID.PERSIST_CLEAR) // Clear all Data from chart
             {
                 ClosePlot();
             }
-            else if (e.wParam == CALDEVIA.SEP_HMI.Forms.MainForm.NUMBER_OF_FKEYS) // One Second per Division
+            else if (e.wParam == (int)CHART_COMMAND_ID.SCALE_BY_SAMPLES)
             {
                 axChartFX1.TimeScale = 1.0;
                 axChartFX1.UpdateSacalingMenues();
@@ -161,25 +161,25 @@ namespace CALDEVIA.SEP_HMI.Forms
                 FillItems();
                 // Axis index 2 is the X axis used for cursor conversions elsewhere; its minor step
                 // is kept equal to the time scale so one division matches the chosen seconds.
-                axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 1.0;
+                axChartFX1.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].MinorStep = 1.0;
             }
-            else if (e.wParam == 11) // 0.5 Second per Division
+            else if (e.wParam == (int)CHART_COMMAND_ID.SCALE_BY_0_5_MILLI_SEC)
             {
                 axChartFX1.TimeScale = 0.5;
                 axChartFX1.UpdateSacalingMenues();
                 axChartFX1.ShowChartsHistory(axChartFX1.ChartsData.CurrentlyOpened);
                 FillItems();
-                axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 0.5;
+                axChartFX1.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].MinorStep = 0.5;
             }
-            else if (e.wParam == 12) // 1 Second per 16 Division
+            else if (e.wParam == (int)CHART_COMMAND_ID.SCALE_BY_0_0625_MICRO_SEC)
             {
                 axChartFX1.TimeScale = 1.0 / 16.0;
                 axChartFX1.UpdateSacalingMenues();
                 axChartFX1.ShowChartsHistory(axChartFX1.ChartsData.CurrentlyOpened);
                 FillItems();
-                axChartFX1.Axis[(ChartfxLib.CfxAxisIndex)(2)].MinorStep = 1.0 / 16.0;
+                axChartFX1.Axis[ChartfxLib.CfxAxisIndex.cfxXAxis].MinorStep = 1.0 / 16.0;
             }
-            else if (e.wParam == 13) // Send data to Excel
+            else if (e.wParam == (int)CHART_COMMAND_ID.EXCEL) // Send data to Excel
             {
                 string path = System.IO.Path.GetTempPath() + "TempChartFile.csv";
                 this.axChartFX1.SaveFile(path);
@@ -251,7 +251,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             {
                 double xValue;
                 double yValue;
-                axChartFX1.PixelToValue(e.x, e.y, out xValue, out yValue, (ChartfxLib.CfxAxisIndex)(2));
+                axChartFX1.PixelToValue(e.x, e.y, out xValue, out yValue, ChartfxLib.CfxAxisIndex.cfxXAxis);
 
                 // First the cursor jumps to the raw X value under the mouse, then the second call
                 // snaps it to the nearest real sample around the click. The order matters because
@@ -406,7 +406,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             {
                 double xValue;
                 double yValue;
-                axChartFX1.PixelToValue(e.x, e.y, out xValue, out yValue, (ChartfxLib.CfxAxisIndex)(2));
+                axChartFX1.PixelToValue(e.x, e.y, out xValue, out yValue, ChartfxLib.CfxAxisIndex.cfxXAxis);
 
                 MoveCursor(xValue, new Point(e.x, e.y));
             }
@@ -521,21 +521,21 @@ namespace CALDEVIA.SEP_HMI.Forms
                 if (comboBoxVar1.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar1.SelectedIndex, out d, (bool)true);
+                    getEdgeVal((short)comboBoxVar1.SelectedIndex, out d, true);
                     textBoxVal1.Text = d.ToString();
                 }
 
                 if (comboBoxVar2.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar2.SelectedIndex, out d, (bool)true);
+                    getEdgeVal((short)comboBoxVar2.SelectedIndex, out d, true);
                     textBoxVal2.Text = d.ToString();
                 }
 
                 if (comboBoxVar3.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar3.SelectedIndex, out d, (bool)true);
+                    getEdgeVal((short)comboBoxVar3.SelectedIndex, out d, true);
                     textBoxVal3.Text = d.ToString();
                 }
             }
@@ -545,21 +545,21 @@ namespace CALDEVIA.SEP_HMI.Forms
                 if (comboBoxVar1.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar1.SelectedIndex, out d, (bool)false);
+                    getEdgeVal((short)comboBoxVar1.SelectedIndex, out d, false);
                     textBoxVal1.Text = d.ToString();
                 }
 
                 if (comboBoxVar2.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar2.SelectedIndex, out d, (bool)false);
+                    getEdgeVal((short)comboBoxVar2.SelectedIndex, out d, false);
                     textBoxVal2.Text = d.ToString();
                 }
 
                 if (comboBoxVar3.Text != "")
                 {
                     double d;
-                    getEdgeVal((short)comboBoxVar3.SelectedIndex, out d, (bool)false);
+                    getEdgeVal((short)comboBoxVar3.SelectedIndex, out d, false);
                     textBoxVal3.Text = d.ToString();
                 }
             }
@@ -576,34 +576,34 @@ namespace CALDEVIA.SEP_HMI.Forms
 
                     // A ChartManager.CHART_HIDDEN Y marks an empty sample at that index, and the box is
                     // blanked rather than showing the number.
-                    if (comboBoxVar1.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar1.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue(idx))
                     {
-                        textBoxVal1.Text = axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue((int)idx).ToString();
+                        textBoxVal1.Text = axChartFX1.Series[(short)comboBoxVar1.SelectedIndex].get_Yvalue(idx).ToString();
                     }
                     else
                     {
                         textBoxVal1.Text = "";
                     }
 
-                    if (comboBoxVar2.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar2.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue(idx))
                     {
-                        textBoxVal2.Text = axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue((int)idx).ToString();
+                        textBoxVal2.Text = axChartFX1.Series[(short)comboBoxVar2.SelectedIndex].get_Yvalue(idx).ToString();
                     }
                     else
                     {
                         textBoxVal2.Text = "";
                     }
 
-                    if (comboBoxVar3.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue((int)idx))
+                    if (comboBoxVar3.Text != "" && ChartManager.CHART_HIDDEN != axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue(idx))
                     {
-                        textBoxVal3.Text = axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue((int)idx).ToString();
+                        textBoxVal3.Text = axChartFX1.Series[(short)comboBoxVar3.SelectedIndex].get_Yvalue(idx).ToString();
                     }
                     else
                     {
                         textBoxVal3.Text = "";
                     }
 
-                    textBoxFunctionsTime.Text = axChartFX1.get_Xvalue((int)idx).ToString();
+                    textBoxFunctionsTime.Text = axChartFX1.get_Xvalue(idx).ToString();
                 }
             }
             else if (comboBoxFunctions.Text == "Average")
@@ -838,8 +838,6 @@ namespace CALDEVIA.SEP_HMI.Forms
         {
             if (wordMatched)
             {
-                int sSS = CurrentScriptManager.SelectionStart;
-
                 // The partly typed word just before the caret is replaced by the selected item,
                 // and the caret is put right after the inserted text.
                 int start = CurrentScriptManager.SelectionStart - typed.Length;
