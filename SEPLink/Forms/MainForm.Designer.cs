@@ -76,7 +76,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 			this._dockingManager.DockingShortcuts = true;
 			//--------------------------------------------------
 
-			ResetClock();
+			QueryTimeSpan();
 
             
             LastResetTime = DateTime.Now.TimeOfDay;
@@ -148,14 +148,14 @@ namespace CALDEVIA.SEP_HMI.Forms
 		/// <summary>
 		/// The elapsed-time clock counts from now.
 		/// </summary>
-		private void ResetClock()
+		private void QueryTimeSpan()
 		{
 			LastResetTime = DateTime.Now.TimeOfDay;
 		}
 
 		private void menuItemResetClock_Click(object sender, System.EventArgs e)
 		{
-			ResetClock();
+			QueryTimeSpan();
 		}
 
 		private void DoMenuItemCheck(Menu.MenuItemCollection items, bool check)
