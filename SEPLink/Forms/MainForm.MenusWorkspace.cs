@@ -107,15 +107,15 @@ namespace CALDEVIA.SEP_HMI.Forms
             _toolBarManager.AddControl(toolBarFuncKeys);
             _toolBarManager.RemoveControl(toolBarConnection);
             _toolBarManager.AddControl(toolBarConnection);
-            mainMenu.MenuItems[1].MenuItems[0].Checked = false;
+            menuItemFullScreen.Checked = false;
         }
 
         private void menuItemFullScreen_Click(object sender, System.EventArgs e)
         {
-            if (mainMenu.MenuItems[1].MenuItems[0].Checked)
+            if (menuItemFullScreen.Checked)
             {
                 _dockingManager.LoadConfigFromFile(CommFileNames.DockingFilePath);
-                mainMenu.MenuItems[1].MenuItems[0].Checked = false;
+                menuItemFullScreen.Checked = false;
                 return;
             }
 
@@ -127,7 +127,7 @@ namespace CALDEVIA.SEP_HMI.Forms
             }
                 _dockingManager.SaveConfigToFile(CommFileNames.DockingFilePath);
             _dockingManager.HideAllContents();
-            mainMenu.MenuItems[1].MenuItems[0].Checked = true;
+            menuItemFullScreen.Checked = true;
         }
         
         private void menuItemExit_Click(object sender, System.EventArgs e)

@@ -23,8 +23,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 	{
 
 		/// <summary>
-		/// Shows the time since LastResetTime as hours:minutes, with seconds only when the second
-		/// item of the clock menu is checked. Values below 10 get a leading zero.
+		/// Shows the time since LastResetTime as hours:minutes, with seconds only when the clock
+		/// menu's menuItemShowSeconds is checked. Values below 10 get a leading zero.
 		/// </summary>
 		private void timerTimeElapsed_Tick(object sender, System.EventArgs e)
 		{
@@ -72,7 +72,7 @@ namespace CALDEVIA.SEP_HMI.Forms
 				unit = "sec.";
 
 			
-			if(!contextMenuClock.MenuItems[1].Checked)
+			if(!menuItemShowSeconds.Checked)
 			{
 				// Without seconds shown, a span under one minute still reads as minutes, e.g.
 				// "00:00+ min." rather than "sec.".
@@ -88,13 +88,13 @@ namespace CALDEVIA.SEP_HMI.Forms
 		
 		private void menuItemShowSeconds_Click(object sender, System.EventArgs e)
 		{
-			if(this.contextMenuClock.MenuItems[1].Checked)						
+			if(this.menuItemShowSeconds.Checked)						
 			{
-				this.contextMenuClock.MenuItems[1].Checked = false;
+				this.menuItemShowSeconds.Checked = false;
 			}
 			else
 			{
-				this.contextMenuClock.MenuItems[1].Checked = true;
+				this.menuItemShowSeconds.Checked = true;
 			}
 	
 		}//end of private void menuItemShowSeconds_Click(object sender, System.EventArgs e)
@@ -708,8 +708,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 			{
 				// Menu 2 item 0 can be used only while offline. Item 1 is the Ctrl+S toggle, and
 				// its text always names the next action.
-				this.mainMenu.MenuItems[2].MenuItems[0].Enabled = true;
-				this.mainMenu.MenuItems[2].MenuItems[1].Text = "Go Online (Ctrl+S)";
+				this.menuItemSettings.Enabled = true;
+				this.menuItemOfflineOnline.Text = "Go Online (Ctrl+S)";
 				this.toolBarButtonOfflineOnline.Tag = "0";
 				this.toolBarButtonOfflineOnline.Text = "Offline";
 				this.toolBarButtonOfflineOnline.ImageIndex = 0;
@@ -718,8 +718,8 @@ namespace CALDEVIA.SEP_HMI.Forms
 			//online
 			else
 			{
-				this.mainMenu.MenuItems[2].MenuItems[0].Enabled = false;
-				this.mainMenu.MenuItems[2].MenuItems[1].Text = "Go Offline (Ctrl+S)";
+				this.menuItemSettings.Enabled = false;
+				this.menuItemOfflineOnline.Text = "Go Offline (Ctrl+S)";
 				this.toolBarButtonOfflineOnline.Tag = "1";
 				this.toolBarButtonOfflineOnline.Text = "Online";
 				this.toolBarButtonOfflineOnline.ImageIndex = 1;
