@@ -1181,6 +1181,15 @@ namespace CALDEVIA.SEP_HMI.WindowsClasses
         /// <param name="line"></param>
         private bool InterpretPadLog(string line, ref string ErrMsg)
         {
+            // if the current running script is the command pad one - doing nothing
+            if (this.scriptThread == ((ScriptManager)AppBase.frm.scriptManagerList[0]).scriptThread)
+            {
+                // returning sucsses value
+                ErrMsg = "";
+                // Same self-check as in #PAD, so the pad never loads the log over its own running text.
+                return true;
+            }
+
             // closing the log data file
             scriptDatFile.Close();
 

@@ -140,6 +140,21 @@ namespace SEPLink.Tests
 		}
 
 		[Fact]
+		public void PadLogInAScriptRunFromThePadLeavesThePadAndLoggingGoesOn()
+		{
+			File.Delete(Path.Combine(UserDir, "script.dat"));
+			string script = "#PRINT one\n#PADLOG\n#PRINT after padlog\n#KI\n";
+
+			RunInPad(script, null);
+			string text = Pad.Text;
+			Pad.Clear();
+
+			Assert.Equal("Script off", program.Form._statusBar.Panels[0].Text);
+			Assert.Equal(script, text);
+			Assert.Equal(new[] { "ONE", "AFTER PADLOG", "KI=50" }, Log());
+		}
+
+		[Fact]
 		public void StopEndsAWaitOnTheDriveAndShowsNoException()
 		{
 			MainForm form = program.Form;
